@@ -14,6 +14,11 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             this.AttributeID = attributeID;
         }
 
+        internal RfsgCAttributeIdentityAttribute(RfsgPropertyId attributeID)
+            : this((int)attributeID)
+        {
+        }
+
         internal int AttributeID { get; private set;}
     }
 }

@@ -1126,6 +1126,18 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             return RfsgNativeMethods.CreateDeembeddingSParameterTableS2pFile32(instrumentHandle, port, tableName, s2pFilePath, sParameterOrientation);
         }
 
+        internal static unsafe Int32 CreateDeembeddingSParameterTableArray(RfsgHandle instrumentHandle, string port, string tableName, double[] frequencies, Int32 frequenciesSize, NationalInstruments.ComplexDouble[,,] sParameterTable, Int32 sParameterTableSize, Int32 numberOfPorts, Int32 sParameterOrientation)
+        {
+            // The whole three-dimensional table is pinned, so the driver reads it in row-major
+            // order as [frequency][row][column].
+            fixed (NationalInstruments.ComplexDouble* sParameterTablePointer = sParameterTable)
+            {
+                if (RfsgNativeMethods.IsSixtyFourBitProcess)
+                    return RfsgNativeMethods.CreateDeembeddingSParameterTableArray64(instrumentHandle, port, tableName, frequencies, frequenciesSize, sParameterTablePointer, sParameterTableSize, numberOfPorts, sParameterOrientation);
+                return RfsgNativeMethods.CreateDeembeddingSParameterTableArray32(instrumentHandle, port, tableName, frequencies, frequenciesSize, sParameterTablePointer, sParameterTableSize, numberOfPorts, sParameterOrientation);
+            }
+        }
+
         internal static Int32 DeleteDeembeddingTable(RfsgHandle instrumentHandle, string port, string tableName)
         {
             if (RfsgNativeMethods.IsSixtyFourBitProcess)
