@@ -599,10 +599,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // The hash uses the default string hash, which is case-sensitive, while equality
-            // ignores case, so "Marker0" and "marker0" are equal but can hash differently and miss
-            // each other in a hashed collection.
-            return _source.GetHashCode();
+            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
         /// <summary>
         /// Get the rfsg blank source
@@ -793,9 +790,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Case-sensitive hash against case-insensitive equality: two equal instances differing
-            // only in case may hash differently.
-            return _source.GetHashCode();
+            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
         /// <summary>
         /// Get the rfsg local oscillator source
@@ -1015,9 +1010,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Case-sensitive hash while equality ignores case, so equal values can land in
-            // different hash buckets.
-            return _outputTerminal.GetHashCode();
+            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
         }
         /// <summary>
         /// Get the rfsg pulse modulation event output terminal
@@ -1235,8 +1228,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Hash is case-sensitive although equality is not.
-            return _source.GetHashCode();
+            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
         /// <summary>
         /// Get the rfsg pulse modulation source

@@ -767,9 +767,6 @@ namespace NationalInstruments.ModularInstruments.NortaRia
     /// </summary>
     public sealed class RfsgDriverIdentity : RfsgSubObject, Ivi.Driver.IIviDriverIdentity
     {
-        private readonly int specificationMajorVersion;
-        private readonly int specificationMinorVersion;
-
         /// <summary>
         /// Driver and instrument identity. Most strings come from session properties under the
         /// lock; Identifier is a constant.
@@ -899,7 +896,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             get
             {
-                return specificationMajorVersion;
+                return SpecificDriverMajorVersion;
             }
         }
 
@@ -911,7 +908,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             get
             {
-                return specificationMinorVersion;
+                return SpecificDriverMinorVersion;
             }
         }
 

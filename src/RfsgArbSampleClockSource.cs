@@ -159,7 +159,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		[System.Security.SecuritySafeCritical]
 		public override int GetHashCode()
 		{
-			return _source.GetHashCode();
+			return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
 		}
 
 		/// <summary>

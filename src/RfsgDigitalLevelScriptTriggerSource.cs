@@ -333,8 +333,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Throws NullReferenceException when the instance was built from a null string.
-            return _source.GetHashCode();
+            // Throws ArgumentNullException when the instance was built from a null string.
+            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
 
         /// <summary>

@@ -332,8 +332,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Throws NullReferenceException for an instance built from a null name.
-            return _outputTerminal.GetHashCode();
+            // Throws ArgumentNullException for an instance built from a null name.
+            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
         }
 
         /// <summary>

@@ -348,7 +348,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		[System.Security.SecuritySafeCritical]
 		public override int GetHashCode()
 		{
-			return _outputTerminal.GetHashCode();
+			return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
 		}
 
 		/// <summary>
