@@ -746,6 +746,11 @@ static void put_user_int(session_t *s, const char *channel, int id, int64_t valu
     put_int(s, channel, id, value, AUTHOR_USER);
 }
 
+static void put_active_step(session_t *s, int64_t step)
+{
+    put_attr(s, "", ATTR_ACTIVE_LIST_STEP, T_INT64, AUTHOR_USER)->i = step;
+}
+
 EXPORT int32_t nortaRia_ConfigureRF(uintptr_t h, double frequency, double power_level)
 {
     LOCK_SESSION(h);
@@ -1263,7 +1268,7 @@ EXPORT int32_t nortaRia_CreateConfigurationList(uintptr_t h, const char *name, i
     l->steps = 0;
     if (set_active) {
         put_string(s, "", ATTR_ACTIVE_LIST, name, AUTHOR_USER);
-        put_user_int(s, "", ATTR_ACTIVE_LIST_STEP, 0);
+        put_active_step(s, 0);
     }
     RETURN(0);
 }
@@ -1275,7 +1280,7 @@ EXPORT int32_t nortaRia_CreateConfigurationListStep(uintptr_t h, uint16_t set_ac
     if (!l)
         RETURN(status(s, ERR_INVALID_STATE, "There is no active configuration list to add a step to."));
     if (set_active)
-        put_user_int(s, "", ATTR_ACTIVE_LIST_STEP, l->steps);
+        put_active_step(s, l->steps);
     l->steps++;
     RETURN(0);
 }
@@ -1288,7 +1293,7 @@ EXPORT int32_t nortaRia_DeleteConfigurationList(uintptr_t h, const char *name)
         RETURN(status(s, ERR_NOT_FOUND, "The configuration list '%s' does not exist.", name ? name : ""));
     if (same(get_string(s, "", ATTR_ACTIVE_LIST), name)) {
         put_string(s, "", ATTR_ACTIVE_LIST, "", AUTHOR_USER);
-        put_user_int(s, "", ATTR_ACTIVE_LIST_STEP, 0);
+        put_active_step(s, 0);
     }
     free(l->name);
     free(l->attributes);
