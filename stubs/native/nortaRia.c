@@ -767,29 +767,6 @@ EXPORT int32_t nortaRia_ConfigureRefClock(uintptr_t h, const char *source, doubl
     RETURN(0);
 }
 
-EXPORT int32_t nortaRia_ConfigureSoftwareStartTrigger(uintptr_t h)
-{
-    LOCK_SESSION(h);
-    put_user_int(s, "", ATTR_START_TRIGGER_TYPE, 2);
-    RETURN(0);
-}
-
-EXPORT int32_t nortaRia_ConfigureDigitalEdgeStartTrigger(uintptr_t h, const char *source, int32_t edge)
-{
-    LOCK_SESSION(h);
-    put_user_int(s, "", ATTR_START_TRIGGER_TYPE, 1);
-    put_string(s, "", ATTR_START_TRIGGER_SOURCE, source, AUTHOR_USER);
-    put_user_int(s, "", ATTR_START_TRIGGER_EDGE, edge);
-    RETURN(0);
-}
-
-EXPORT int32_t nortaRia_DisableStartTrigger(uintptr_t h)
-{
-    LOCK_SESSION(h);
-    put_user_int(s, "", ATTR_START_TRIGGER_TYPE, 0);
-    RETURN(0);
-}
-
 /* Script triggers are "scriptTrigger0" to "scriptTrigger3". */
 static int check_script_trigger(session_t *s, const char *id)
 {
@@ -798,46 +775,67 @@ static int check_script_trigger(session_t *s, const char *id)
     return status(s, ERR_INVALID_ARGUMENT, "'%s' is not a script trigger: use scriptTrigger0 to scriptTrigger3.", id ? id : "");
 }
 
-EXPORT int32_t nortaRia_ConfigureSoftwareScriptTrigger(uintptr_t h, const char *id)
+/* Writes a trigger's type and, for a digital trigger (source_id not 0), its source and its edge
+ * or level. script_trigger names a script trigger; NULL is the start or step trigger. */
+static int configure_trigger(uintptr_t h, const char *script_trigger, int type_id, int type,
+                             int source_id, const char *source, int value_id, int value)
 {
     LOCK_SESSION(h);
-    int r = check_script_trigger(s, id);
-    if (r == 0)
-        put_user_int(s, id, ATTR_SCRIPT_TRIGGER_TYPE, 2);
+    int r = script_trigger ? check_script_trigger(s, script_trigger) : 0;
+    const char *channel = script_trigger ? script_trigger : "";
+    if (r == 0) {
+        put_user_int(s, channel, type_id, type);
+        if (source_id) {
+            put_string(s, channel, source_id, source, AUTHOR_USER);
+            put_user_int(s, channel, value_id, value);
+        }
+    }
     RETURN(r);
+}
+
+EXPORT int32_t nortaRia_ConfigureSoftwareStartTrigger(uintptr_t h)
+{
+    return configure_trigger(h, NULL, ATTR_START_TRIGGER_TYPE, 2, 0, NULL, 0, 0);
+}
+
+EXPORT int32_t nortaRia_ConfigureDigitalEdgeStartTrigger(uintptr_t h, const char *source, int32_t edge)
+{
+    return configure_trigger(h, NULL, ATTR_START_TRIGGER_TYPE, 1, ATTR_START_TRIGGER_SOURCE, source, ATTR_START_TRIGGER_EDGE, edge);
+}
+
+EXPORT int32_t nortaRia_DisableStartTrigger(uintptr_t h)
+{
+    return configure_trigger(h, NULL, ATTR_START_TRIGGER_TYPE, 0, 0, NULL, 0, 0);
+}
+
+EXPORT int32_t nortaRia_ConfigureSoftwareScriptTrigger(uintptr_t h, const char *id)
+{
+    return configure_trigger(h, id ? id : "", ATTR_SCRIPT_TRIGGER_TYPE, 2, 0, NULL, 0, 0);
 }
 
 EXPORT int32_t nortaRia_ConfigureDigitalEdgeScriptTrigger(uintptr_t h, const char *id, const char *source, int32_t edge)
 {
-    LOCK_SESSION(h);
-    int r = check_script_trigger(s, id);
-    if (r == 0) {
-        put_user_int(s, id, ATTR_SCRIPT_TRIGGER_TYPE, 1);
-        put_string(s, id, ATTR_SCRIPT_TRIGGER_SOURCE, source, AUTHOR_USER);
-        put_user_int(s, id, ATTR_SCRIPT_TRIGGER_EDGE, edge);
-    }
-    RETURN(r);
+    return configure_trigger(h, id ? id : "", ATTR_SCRIPT_TRIGGER_TYPE, 1, ATTR_SCRIPT_TRIGGER_SOURCE, source, ATTR_SCRIPT_TRIGGER_EDGE, edge);
 }
 
 EXPORT int32_t nortaRia_ConfigureDigitalLevelScriptTrigger(uintptr_t h, const char *id, const char *source, int32_t level)
 {
-    LOCK_SESSION(h);
-    int r = check_script_trigger(s, id);
-    if (r == 0) {
-        put_user_int(s, id, ATTR_SCRIPT_TRIGGER_TYPE, 8000);
-        put_string(s, id, ATTR_LEVEL_TRIGGER_SOURCE, source, AUTHOR_USER);
-        put_user_int(s, id, ATTR_LEVEL_TRIGGER_LEVEL, level);
-    }
-    RETURN(r);
+    return configure_trigger(h, id ? id : "", ATTR_SCRIPT_TRIGGER_TYPE, 8000, ATTR_LEVEL_TRIGGER_SOURCE, source, ATTR_LEVEL_TRIGGER_LEVEL, level);
 }
 
 EXPORT int32_t nortaRia_DisableScriptTrigger(uintptr_t h, const char *id)
 {
-    LOCK_SESSION(h);
-    int r = check_script_trigger(s, id);
-    if (r == 0)
-        put_user_int(s, id, ATTR_SCRIPT_TRIGGER_TYPE, 0);
-    RETURN(r);
+    return configure_trigger(h, id ? id : "", ATTR_SCRIPT_TRIGGER_TYPE, 0, 0, NULL, 0, 0);
+}
+
+EXPORT int32_t nortaRia_ConfigureDigitalEdgeConfigurationListStepTrigger(uintptr_t h, const char *source, int32_t edge)
+{
+    return configure_trigger(h, NULL, ATTR_STEP_TRIGGER_TYPE, 1, ATTR_STEP_TRIGGER_SOURCE, source, ATTR_STEP_TRIGGER_EDGE, edge);
+}
+
+EXPORT int32_t nortaRia_DisableConfigurationListStepTrigger(uintptr_t h)
+{
+    return configure_trigger(h, NULL, ATTR_STEP_TRIGGER_TYPE, 0, 0, NULL, 0, 0);
 }
 
 /* trigger 0 is the start trigger, 1 a script trigger; either must be set to software. */
@@ -853,22 +851,6 @@ EXPORT int32_t nortaRia_SendSoftwareEdgeTrigger(uintptr_t h, int32_t trigger, co
     if (r == 0 && get_int(s, id, ATTR_SCRIPT_TRIGGER_TYPE) != 2)
         r = status(s, ERR_INVALID_STATE, "The script trigger '%s' is not configured as a software trigger.", id);
     RETURN(r);
-}
-
-EXPORT int32_t nortaRia_ConfigureDigitalEdgeConfigurationListStepTrigger(uintptr_t h, const char *source, int32_t edge)
-{
-    LOCK_SESSION(h);
-    put_user_int(s, "", ATTR_STEP_TRIGGER_TYPE, 1);
-    put_string(s, "", ATTR_STEP_TRIGGER_SOURCE, source, AUTHOR_USER);
-    put_user_int(s, "", ATTR_STEP_TRIGGER_EDGE, edge);
-    RETURN(0);
-}
-
-EXPORT int32_t nortaRia_DisableConfigurationListStepTrigger(uintptr_t h)
-{
-    LOCK_SESSION(h);
-    put_user_int(s, "", ATTR_STEP_TRIGGER_TYPE, 0);
-    RETURN(0);
 }
 
 EXPORT int32_t nortaRia_ExportSignal(uintptr_t h, int32_t signal, const char *identifier, const char *terminal)

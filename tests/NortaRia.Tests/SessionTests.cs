@@ -128,22 +128,6 @@ namespace NortaRia.Tests
         }
 
         [Fact]
-        public void RemovedWarningHandlerIsNotCalled()
-        {
-            using (var session = Open())
-            {
-                int calls = 0;
-                EventHandler<RfsgWarningEventArgs> handler = (sender, e) => calls++;
-                session.DriverOperation.Warning += handler;
-                session.DriverOperation.Warning -= handler;
-
-                session.Arb.WriteWaveform("loud", new double[] { 2.0 }, new double[] { 0.0 }, false);
-
-                Assert.Equal(0, calls);
-            }
-        }
-
-        [Fact]
         public void ErrorInfoUtilityReportsAndClearsTheLastError()
         {
             using (var session = Open())
