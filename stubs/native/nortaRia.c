@@ -112,10 +112,12 @@ typedef struct {
 typedef struct {
     int code;
     char message[MESSAGE_SIZE];
+    unsigned long sequence;
 } error_t;
 
 typedef struct {
     uintptr_t handle;
+    unsigned long opened;  /* error sequence number when the session opened */
     attribute_t *attrs; int nattrs;
     waveform_t *wfms; int nwfms;
     table_t *tables; int ntables;
@@ -134,7 +136,9 @@ static pthread_mutex_t mutex = PTHREAD_MUTEX_INITIALIZER;
 static session_t **sessions;
 static int nsessions;
 static uintptr_t next_handle = 1;
-static error_t global_error;
+static unsigned long error_sequence;
+/* Errors of calls that name no open session, kept per calling thread. */
+static __thread error_t thread_error;
 
 /* ---------------------------------------------------------------- helpers */
 
@@ -164,10 +168,11 @@ static session_t *find_session(uintptr_t handle)
 /* Records an error or warning for the session (or the global slot) and returns its code. */
 static int status(session_t *s, int code, const char *format, ...)
 {
-    error_t *e = s ? &s->last : &global_error;
+    error_t *e = s ? &s->last : &thread_error;
     va_list args;
     va_start(args, format);
     e->code = code;
+    e->sequence = ++error_sequence;
     vsnprintf(e->message, MESSAGE_SIZE, format, args);
     va_end(args);
     if (s && code < 0) {
@@ -557,6 +562,7 @@ EXPORT int32_t nortaRia_InitWithOptions(const char *resource, uint16_t id_query,
         RETURN(status(NULL, ERR_INVALID_ARGUMENT, "The resource name is empty: name the device to open."));
     session_t *s = calloc(1, sizeof *s);
     s->handle = next_handle++;
+    s->opened = ++error_sequence;
     sessions = grow(sessions, nsessions, sizeof *sessions);
     sessions[nsessions++] = s;
     put_string(s, "", ATTR_LOGICAL_NAME, resource, AUTHOR_DRIVER);
@@ -635,7 +641,11 @@ EXPORT int32_t nortaRia_GetError(uintptr_t h, int32_t *code, int32_t size, char 
 {
     pthread_mutex_lock(&mutex);
     session_t *s = find_session(h);
-    error_t *e = s ? &s->last : &global_error;
+    /* A session's own error, unless a call of this thread that named no session (such as
+     * AlignLODaisyChain) failed later, while the session was open. */
+    error_t *e = &thread_error;
+    if (s && (s->last.sequence >= thread_error.sequence || thread_error.sequence < s->opened))
+        e = &s->last;
     *code = e->code;
     if (e->code == 0)
         RETURN(0);
@@ -647,7 +657,9 @@ EXPORT int32_t nortaRia_ClearError(uintptr_t h)
 {
     pthread_mutex_lock(&mutex);
     session_t *s = find_session(h);
-    memset(s ? &s->last : &global_error, 0, sizeof(error_t));
+    if (s)
+        memset(&s->last, 0, sizeof(error_t));
+    memset(&thread_error, 0, sizeof(error_t));
     RETURN(0);
 }
 
@@ -667,7 +679,7 @@ EXPORT int32_t nortaRia_error_message(uintptr_t h, int32_t code, char *message)
 EXPORT int32_t nortaRia_error_query(uintptr_t h, int32_t *code, char *message)
 {
     LOCK_SESSION(h);
-    error_t e = { 0, "No error." };
+    error_t e = { 0, "No error.", 0 };
     if (s->nqueue) {
         e = s->queue[0];
         memmove(s->queue, s->queue + 1, (size_t)--s->nqueue * sizeof(error_t));

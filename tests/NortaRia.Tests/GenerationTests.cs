@@ -66,7 +66,9 @@ namespace NortaRia.Tests
                 var ports = new[] { RfsgRFPortType.PortRFOut, RfsgRFPortType.PortRFIn };
                 session.Calibration.Self.AlignLODaisyChain5840(false, "", "PXI1Slot2,PXI1Slot3", ports, 1e9, 6e9);
 
-                Assert.Throws<ArgumentException>(() => session.Calibration.Self.AlignLODaisyChain5840(false, "", "PXI1Slot2", ports, 1e9, 6e9));
+                Assert.Throws<ArgumentException>(() => session.Arb.ClearWaveform("missing"));
+                var e = Assert.Throws<ArgumentException>(() => session.Calibration.Self.AlignLODaisyChain5840(false, "", "PXI1Slot2", ports, 1e9, 6e9));
+                Assert.Contains("1 resource names for 2 port types", e.Message);
                 Assert.Throws<ArgumentException>(() => session.Calibration.Self.AlignLODaisyChain5840(false, "", "PXI1Slot2,PXI1Slot3", ports, 1.5e9, 6e9));
             }
         }
