@@ -110,6 +110,8 @@ namespace NortaRia.Tests
                 Assert.Equal(3, arb.Waveforms["float"].WaveformSize);
                 Assert.Equal(7, arb.Waveforms["waveformSingle"].WaveformSize);
                 Assert.Throws<Ivi.Driver.InvalidWaveformDataTypeException>(() => arb.WriteWaveform("bytes", new ComplexWaveform<byte>(new byte[1])));
+                var mismatch = Assert.Throws<ArgumentOutOfRangeException>(() => arb.WriteWaveform("iq", new double[2], new double[1]));
+                Assert.Contains("Array sizes are not equal : iData and qData", mismatch.Message);
             }
         }
 
