@@ -632,7 +632,7 @@ static const char *describe(int code)
     case ERR_NOT_FOUND: return "The named item does not exist.";
     case ERR_FILE: return "The file cannot be read or written.";
     case ERR_INVALID_STATE: return "The operation is not valid in the current state.";
-    case WARN_ARB_OVERFLOW: return "Waveform samples exceed full scale and are clipped.";
+    case WARN_ARB_OVERFLOW: return "Waveform samples exceed full scale.";
     default: return NULL;
     }
 }
@@ -979,7 +979,7 @@ static int write_samples(uintptr_t h, const char *name, int count, const void *i
     if (!more)
         w->complete = 1;
     if (overflow)
-        RETURN(status(s, WARN_ARB_OVERFLOW, "Samples of waveform '%s' exceed full scale (magnitude 1.0) and are clipped.", name));
+        RETURN(status(s, WARN_ARB_OVERFLOW, "Samples of waveform '%s' exceed full scale (magnitude 1.0).", name));
     RETURN(0);
 }
 
