@@ -129,7 +129,6 @@ typedef struct {
     int privilege;
     int calibrated;
     struct tm calibration_time;
-    double calibration_temperature;
 } session_t;
 
 static pthread_mutex_t mutex = PTHREAD_MUTEX_INITIALIZER;
@@ -248,11 +247,6 @@ static void put_string(session_t *s, const char *channel, int id, const char *va
     put_attr(s, channel, id, T_STRING, author)->s = dup_string(value);
 }
 
-static void put_int(session_t *s, const char *channel, int id, int64_t value, int author)
-{
-    put_attr(s, channel, id, T_INT32, author)->i = value;
-}
-
 static const char *get_string(session_t *s, const char *channel, int id)
 {
     attribute_t *a = find_attr(s, channel, id);
@@ -305,6 +299,11 @@ static int builtin_attr(session_t *s, const char *channel, int id, attribute_t *
     return 0;
 }
 
+static int wrong_type(session_t *s, const char *channel, int id, int stored, int type)
+{
+    return status(s, ERR_ATTRIBUTE_TYPE, "Attribute %d on channel '%s' is of type '%c', not '%c'.", id, channel ? channel : "", stored, type);
+}
+
 /* Reads an attribute as the given type: a stored value, a device value, or the default. */
 static int read_attr(session_t *s, const char *channel, int id, int type, attribute_t *out)
 {
@@ -321,7 +320,7 @@ static int read_attr(session_t *s, const char *channel, int id, int type, attrib
         }
     }
     if (out->type != type)
-        return status(s, ERR_ATTRIBUTE_TYPE, "Attribute %d on channel '%s' is of type '%c', not '%c'.", id, channel ? channel : "", out->type, type);
+        return wrong_type(s, channel, id, out->type, type);
     return 0;
 }
 
@@ -335,7 +334,7 @@ static attribute_t *write_attr(session_t *s, const char *channel, int id, int ty
     if (r < 0)
         return NULL;
     if (r > 0 && (a ? a->type : known.type) != type) {
-        *result = status(s, ERR_ATTRIBUTE_TYPE, "Attribute %d on channel '%s' is of type '%c', not '%c'.", id, channel ? channel : "", a ? a->type : known.type, type);
+        *result = wrong_type(s, channel, id, a ? a->type : known.type, type);
         return NULL;
     }
     return put_attr(s, channel ? channel : "", id, type, AUTHOR_USER);
@@ -755,7 +754,7 @@ static void put_real(session_t *s, const char *channel, int id, double value)
 
 static void put_user_int(session_t *s, const char *channel, int id, int64_t value)
 {
-    put_int(s, channel, id, value, AUTHOR_USER);
+    put_attr(s, channel, id, T_INT32, AUTHOR_USER)->i = value;
 }
 
 static void put_active_step(session_t *s, int64_t step)
@@ -1640,7 +1639,6 @@ static int calibrate(uintptr_t h, int check_range, double min_frequency, double 
     localtime_r(&now, &s->calibration_time);
     attribute_t temperature;
     read_attr(s, "", ATTR_DEVICE_TEMPERATURE, T_REAL64, &temperature);
-    s->calibration_temperature = temperature.d;
     put_attr(s, "", ATTR_SELF_CAL_TEMPERATURE, T_REAL64, AUTHOR_DRIVER)->d = temperature.d;
     s->calibrated = 1;
     RETURN(0);
@@ -1688,8 +1686,9 @@ EXPORT int32_t nortaRia_GetSelfCalibrationTemperature(uintptr_t h, int32_t modul
 {
     LOCK_SESSION(h);
     int r = check_calibrated(s, module);
-    if (r == 0)
-        *temperature = s->calibration_temperature;
+    attribute_t recorded;
+    if (r == 0 && (r = read_attr(s, "", ATTR_SELF_CAL_TEMPERATURE, T_REAL64, &recorded)) == 0)
+        *temperature = recorded.d;
     RETURN(r);
 }
 
