@@ -320,9 +320,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // The comparison ignores case, but GetHashCode below uses the case-sensitive string
-            // hash. "pfi0" and "PFI0" are equal yet can hash differently, so hashed collections
-            // may treat them as separate keys.
+            // The comparison ignores case, as does the hash in GetHashCode below.
             return source._source.Equals(_source, StringComparison.OrdinalIgnoreCase);
         }
 

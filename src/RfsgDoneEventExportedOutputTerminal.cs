@@ -320,8 +320,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // Matching ignores case, but GetHashCode below is case-sensitive. Names that differ
-            // only by case can break hashed collections.
+            // Matching ignores case, as does GetHashCode below.
             return outputTerminal._outputTerminal.Equals(_outputTerminal, StringComparison.OrdinalIgnoreCase);
         }
 

@@ -1452,34 +1452,29 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
                 out numberOfElements,
                 out sParam0));
 
-            // The caller's array is reallocated and refilled only when it is null or its element
-            // count differs from the driver's. An array that already matches is left unchanged and
-            // is not refreshed.
-            if (sParameters == null || sParameters.Length != numberOfElements)
+            // Every call fetches the current values and returns them in a new array.
+            sParameterArray = new ComplexDouble[numberOfElements];
+
+            TestForErrorAndAllWarnings(RfsgNativeMethods.GetDeembeddingSParameters(
+                Handle,
+                ref sParameterArray,
+                numberOfElements,
+                out sParametersBufferSize,
+                out sParam0));
+
+            int sParameterRowCount = sParam0;
+            int sParameterColumnCount = sParam0;
+
+            // The flat buffer is copied in row-major order into a square port-by-port matrix.
+            // For example, with 2 ports, elements 0 to 3 fill [0,0], [0,1], [1,0] and [1,1].
+            sParameters = new ComplexDouble[sParameterRowCount, sParameterColumnCount];
+
+            for (int rowIndex = 0; rowIndex < sParameterRowCount; ++rowIndex)
             {
-                sParameterArray = new ComplexDouble[numberOfElements];
-
-                TestForErrorAndAllWarnings(RfsgNativeMethods.GetDeembeddingSParameters(
-                    Handle,
-                    ref sParameterArray,
-                    numberOfElements,
-                    out sParametersBufferSize,
-                    out sParam0));
-
-                int sParameterRowCount = sParam0;
-                int sParameterColumnCount = sParam0;
-
-                // The flat buffer is copied in row-major order into a square port-by-port matrix.
-                // For example, with 2 ports, elements 0 to 3 fill [0,0], [0,1], [1,0] and [1,1].
-                sParameters = new ComplexDouble[sParameterRowCount, sParameterColumnCount];
-
-                for (int rowIndex = 0; rowIndex < sParameterRowCount; ++rowIndex)
+                for (int columnIndex = 0; columnIndex < sParameterColumnCount; ++columnIndex)
                 {
-                    for (int columnIndex = 0; columnIndex < sParameterColumnCount; ++columnIndex)
-                    {
-                        sParameters[rowIndex, columnIndex] = sParameterArray[counter];
-                        ++counter;
-                    }
+                    sParameters[rowIndex, columnIndex] = sParameterArray[counter];
+                    ++counter;
                 }
             }
         }

@@ -33,7 +33,7 @@
 
 #define MESSAGE_SIZE 1024
 
-enum { T_BOOL = 'b', T_INT32 = 'i', T_INT64 = 'l', T_REAL64 = 'd', T_STRING = 's' };
+enum { T_BOOL = 'b', T_INT32 = 'i', T_INT64 = 'l', T_REAL64 = 'd', T_STRING = 's', T_SESSION = 'h' };
 enum { AUTHOR_DEFAULT = 0, AUTHOR_USER = 1, AUTHOR_DRIVER = 2 };
 
 /* Attribute identifiers the stand-in itself reads or writes. */
@@ -403,21 +403,8 @@ EXPORT int32_t nortaRia_SetAttributeViString(uintptr_t h, const char *channel, i
     RETURN(r);
 }
 
-/* Session-valued attributes: nothing typed uses them; a read answers no session. */
-EXPORT int32_t nortaRia_GetAttributeViSession(uintptr_t h, const char *channel, int32_t id, uintptr_t *value)
-{
-    LOCK_SESSION(h);
-    (void)channel; (void)id;
-    *value = 0;
-    RETURN(0);
-}
-
-EXPORT int32_t nortaRia_SetAttributeViSession(uintptr_t h, const char *channel, int32_t id, uintptr_t value)
-{
-    LOCK_SESSION(h);
-    (void)channel; (void)id; (void)value;
-    RETURN(0);
-}
+GETTER(GetAttributeViSession, uintptr_t, T_SESSION, i)
+SETTER(SetAttributeViSession, uintptr_t, T_SESSION, i)
 
 EXPORT int32_t nortaRia_ResetAttribute(uintptr_t h, const char *channel, int32_t id)
 {
@@ -700,7 +687,7 @@ EXPORT int32_t nortaRia_self_test(uintptr_t h, int16_t *result, char *message)
 {
     LOCK_SESSION(h);
     *result = 0;
-    copy_out(message, 2048, "Self test passed: the stand-in's in-memory state is consistent.");
+    copy_out(message, 2048, "Self test passed: the stand-in has no hardware and checks nothing.");
     RETURN(0);
 }
 
@@ -881,8 +868,8 @@ EXPORT int32_t nortaRia_ConfigureDigitalModulationUserDefinedWaveform(uintptr_t 
     RETURN(0);
 }
 
-/* Takes no session. The resources are a comma-separated list, one per port type, and the
- * frequencies must be whole multiples of 1 GHz. */
+/* Takes no session. The resources are a comma-separated list, one per port type. A frequency of
+ * -1 selects its default; otherwise stop lies above start by a multiple of 1 GHz. */
 EXPORT int32_t nortaRia_5840_AlignLODaisyChain(int32_t use_external_lo, const char *external_lo, const char *resources,
                                                int32_t port_count, const int32_t *port_types, double start, double stop)
 {
@@ -896,8 +883,8 @@ EXPORT int32_t nortaRia_5840_AlignLODaisyChain(int32_t use_external_lo, const ch
     for (int k = 0; k < port_count; k++)
         if (port_types[k] != 14500 && port_types[k] != 14501)
             RETURN(status(NULL, ERR_INVALID_ARGUMENT, "Port type %d is not valid.", port_types[k]));
-    if (start > stop || fmod(start, 1e9) != 0 || fmod(stop, 1e9) != 0)
-        RETURN(status(NULL, ERR_INVALID_ARGUMENT, "The frequencies must be multiples of 1 GHz, start not above stop."));
+    if (start != -1 && stop != -1 && (stop <= start || fmod(stop - start, 1e9) != 0))
+        RETURN(status(NULL, ERR_INVALID_ARGUMENT, "Stop must lie above start by a multiple of 1 GHz, or either be -1."));
     RETURN(0);
 }
 

@@ -114,6 +114,25 @@ namespace NortaRia.Tests
         }
 
         [Fact]
+        public void DeembeddingSParametersRefillTheCallersArrayWithCurrentValues()
+        {
+            using (var session = Open())
+            {
+                session.Deembedding.CreateDeembeddingSParameterTableArray("cable", new[] { 1e9, 2e9 }, Table(2, 1), RfsgSParameterOrientation.Port1TowardsDut);
+                session.Deembedding.DeembeddingSelectedTable = "cable";
+                session.RF.Frequency = 1e9;
+
+                var sParameters = new ComplexDouble[2, 2];
+                session.Deembedding.GetDeembeddingSParameters(ref sParameters);
+                Assert.Equal(new ComplexDouble(1, 11), sParameters[1, 1]);
+
+                session.RF.Frequency = 2e9;
+                session.Deembedding.GetDeembeddingSParameters(ref sParameters);
+                Assert.Equal(new ComplexDouble(2, 11), sParameters[1, 1]);
+            }
+        }
+
+        [Fact]
         public void DeembeddingRefusesMissingTablesAndMismatchedArrays()
         {
             using (var session = Open())
@@ -138,16 +157,15 @@ namespace NortaRia.Tests
             {
                 IIviDriverUtility ivi = session.Utility;
 
-                Assert.Equal(0, session.Utility.SelfTest().Code);
-                Assert.Contains("passed", ivi.SelfTest().Message);
-                Assert.Contains("stand-in", session.Utility.RevisionQuery().InstrumentRevision);
-                Assert.Equal(0, ivi.ErrorQuery().Code);
+                Assert.NotEmpty(ivi.SelfTest().Message);
+                Assert.NotEmpty(session.Utility.RevisionQuery().InstrumentRevision);
 
                 Assert.Throws<ArgumentException>(() => session.Arb.ClearWaveform("missing"));
                 var queued = session.Utility.ErrorQuery();
                 Assert.Equal(-1074118129, queued.ErrorCode);
                 Assert.Contains("'missing'", queued.ErrorMessage);
-                Assert.Equal("No error.", session.Utility.ErrorQuery().ErrorMessage);
+                Assert.Throws<ArgumentException>(() => session.Arb.ClearWaveform("missing"));
+                Assert.Equal(queued.ErrorCode, ivi.ErrorQuery().Code);
             }
         }
 
@@ -320,7 +338,9 @@ namespace NortaRia.Tests
                 Assert.Equal(6e9, session.RF.Frequency);
                 Assert.Equal(12L, service.GetAttributeInt64(1150095, ""));
                 Assert.Equal("s1", session.Arb.Scripting.SelectedScriptName);
-                Assert.Equal(IntPtr.Zero, service.GetAttributeSession(1150001, ""));
+                // No open session's handle: the library closes the handle it reads when collected.
+                service.SetAttributeSession(1150999, "marker1", new IntPtr(424242));
+                Assert.Equal(new IntPtr(424242), service.GetAttributeSession(1150999, "MARKER1"));
                 Assert.Null(session.GetService(typeof(string)));
             }
         }

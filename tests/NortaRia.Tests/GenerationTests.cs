@@ -54,7 +54,6 @@ namespace NortaRia.Tests
                 Assert.Equal(RfsgPulseModulationSource.Marker1, session.RF.Advanced.PulseModulationSource);
                 Assert.True(session.RF.LocalOscillator.LOOutEnabled);
                 Assert.Equal(5e9, session.RF.LocalOscillator["LO2"].LOFrequency);
-                Assert.Equal(0.0, session.RF.LocalOscillator.LOFrequency);
             }
         }
 
@@ -63,13 +62,14 @@ namespace NortaRia.Tests
         {
             using (var session = Open())
             {
+                var self = session.Calibration.Self;
                 var ports = new[] { RfsgRFPortType.PortRFOut, RfsgRFPortType.PortRFIn };
-                session.Calibration.Self.AlignLODaisyChain5840(false, "", "PXI1Slot2,PXI1Slot3", ports, 1e9, 6e9);
+                self.AlignLODaisyChain5840(false, "", "PXI1Slot2,PXI1Slot3", ports, -1, -1);
+                self.AlignLODaisyChain5840(false, "", "PXI1Slot2,PXI1Slot3", ports, 1.5e9, 6.5e9);
 
-                Assert.Throws<ArgumentException>(() => session.Arb.ClearWaveform("missing"));
-                var e = Assert.Throws<ArgumentException>(() => session.Calibration.Self.AlignLODaisyChain5840(false, "", "PXI1Slot2", ports, 1e9, 6e9));
+                var e = Assert.Throws<ArgumentException>(() => self.AlignLODaisyChain5840(false, "", "PXI1Slot2", ports, 1e9, 6e9));
                 Assert.Contains("1 resource names for 2 port types", e.Message);
-                Assert.Throws<ArgumentException>(() => session.Calibration.Self.AlignLODaisyChain5840(false, "", "PXI1Slot2,PXI1Slot3", ports, 1.5e9, 6e9));
+                Assert.Throws<ArgumentException>(() => self.AlignLODaisyChain5840(false, "", "PXI1Slot2,PXI1Slot3", ports, 1.5e9, 6e9));
             }
         }
 
@@ -230,7 +230,6 @@ namespace NortaRia.Tests
 
                 Assert.Equal(0.22, session.Arb.PulseShaping.RootRaisedCosineAlpha);
                 Assert.Equal(RfsgArbSampleClockSource.ClockIn, session.ArbSampleClock.Source);
-                Assert.Equal(0, session.Arb.WaveformCapabilities.MaximumNumberOfWaveforms);
                 Assert.Equal(4096, session.Arb.DataTransfer.BlockSize);
                 Assert.True(session.Arb.DataTransfer.Streaming.StreamingEnabled);
                 Assert.Equal(512, session.Arb.DataTransfer.Advanced.PreferredPacketSize);

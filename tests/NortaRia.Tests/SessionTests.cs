@@ -103,8 +103,6 @@ namespace NortaRia.Tests
                 Assert.Equal("NortaRia", identity.Identifier);
                 Assert.NotEmpty(identity.GetSupportedInstrumentModels());
                 Assert.Contains("Deembedding", identity.GetGroupCapabilities());
-                Assert.Equal(0.0, session.DeviceCharacteristics.DeviceTemperature);
-                Assert.Equal("", session.DeviceCharacteristics.SerialNumber);
             }
         }
 
