@@ -409,11 +409,9 @@ SETTER(SetAttributeViSession, uintptr_t, T_SESSION, i)
 EXPORT int32_t nortaRia_ResetAttribute(uintptr_t h, const char *channel, int32_t id)
 {
     LOCK_SESSION(h);
-    for (int k = 0; k < s->nattrs; k++)
-        if (s->attrs[k].id == id && same(s->attrs[k].channel, channel)) {
-            remove_attr_at(s, k);
-            break;
-        }
+    attribute_t *a = find_attr(s, channel ? channel : "", id);
+    if (a)
+        remove_attr_at(s, (int)(a - s->attrs));
     RETURN(0);
 }
 
@@ -1017,9 +1015,9 @@ EXPORT int32_t nortaRia_CheckIfWaveformExists(uintptr_t h, const char *name, uin
 
 static void remove_waveform_attributes(session_t *s, const char *name)
 {
+    size_t n = strlen(name);
     for (int k = s->nattrs - 1; k >= 0; k--) {
         const char *channel = s->attrs[k].channel;
-        size_t n = strlen(name);
         if (strncasecmp(channel, "waveform::", 10) == 0 && strncasecmp(channel + 10, name, n) == 0
             && (channel[10 + n] == '\0' || channel[10 + n] == '/'))
             remove_attr_at(s, k);
