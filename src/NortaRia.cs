@@ -242,9 +242,9 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         ~NortaRia()
         {
-            // The finalizer passes true, so disposal of the managed sub-objects and Impl also
-            // happens on the finalizer thread.
-            this.Dispose(true);
+            // The finalizer passes false: the managed sub-objects and Impl may already be
+            // finalized, and the native session is closed by its own handle's finalizer.
+            this.Dispose(false);
         }
 
         #endregion Dispose

@@ -28,7 +28,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             string optionString)
         {
             // Session is assigned only after InitWithOptions returns. Any status raised during
-            // initialisation is therefore handled while Session is still null.
+            // initialisation is therefore handled while Session is still null, so a warning then
+            // has no listener and is not raised.
             InitWithOptions(resourceName, idQuery, Reset, optionString);
             Session = session;
         }
@@ -983,14 +984,19 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             }
 
             // Negative statuses are errors and throw. Positive statuses are warnings and never
-            // throw; they are passed to the warning events.
+            // throw; they are passed to the warning events once the session is built.
             if (status < 0)
             {
                 throw MapErrorCodesToDynamicDotNetException(status, errorMessage);
             }
             else
             {
-                RaiseWarningEvents(MapErrorCodesToDynamicDotNetWarning(status, errorMessage));
+                // The mapper gives null while the session and its sub-objects are not yet built.
+                RfsgWarning warning = MapErrorCodesToDynamicDotNetWarning(status, errorMessage);
+                if (warning != null)
+                {
+                    RaiseWarningEvents(warning);
+                }
             }
         }
 
