@@ -80,9 +80,9 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         public static bool operator ==(RfsgErrorQueryResult result1, RfsgErrorQueryResult result2)
         {
             // The message comparison is ordinal and case-sensitive. For a default instance the
-            // message is null, and reading it throws NullReferenceException.
+            // message is null, which equals only another null message.
             return (result1.ErrorCode == result2.ErrorCode) &&
-                 (result1.ErrorMessage.Equals(result2.ErrorMessage));
+                 (string.Equals(result1.ErrorMessage, result2.ErrorMessage));
         }
 
         /// <summary>
@@ -105,8 +105,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         public override int GetHashCode()
         {
             // Combines both fields with XOR, so results with the same code and message always hash
-            // the same. A null message throws here as well.
-            return ErrorCode.GetHashCode() ^ ErrorMessage.GetHashCode();
+            // the same. A null message hashes as 0.
+            return ErrorCode.GetHashCode() ^ (ErrorMessage == null ? 0 : ErrorMessage.GetHashCode());
         }
 
         #endregion

@@ -54,9 +54,9 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 		public static bool operator ==(RfsgRevisionQueryResult result1, RfsgRevisionQueryResult result2)
 		{
-			// String comparison is ordinal and case-sensitive; a null InstrumentRevision on the
-			// left operand throws, while nulls are compared only through Equals on the left side.
-			return (result1.InstrumentRevision.Equals(result2.InstrumentRevision) && result1.FirmwareRevision.Equals(result2.FirmwareRevision));
+			// String comparison is ordinal and case-sensitive; a null revision equals only another
+			// null revision.
+			return (string.Equals(result1.InstrumentRevision, result2.InstrumentRevision) && string.Equals(result1.FirmwareRevision, result2.FirmwareRevision));
 		}
 		public static bool operator !=(RfsgRevisionQueryResult result1, RfsgRevisionQueryResult result2)
 		{
@@ -65,9 +65,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		[System.Security.SecuritySafeCritical]
 		public override int GetHashCode()
 		{
-			// FirmwareRevision may be null and hashes as 0, but InstrumentRevision is used
-			// directly, so a null instrument revision throws here.
-			return (this.InstrumentRevision.GetHashCode() ^ (_firmwareRevision == null ? 0 : _firmwareRevision.GetHashCode()));
+			// Either revision may be null and then hashes as 0.
+			return ((this.InstrumentRevision == null ? 0 : this.InstrumentRevision.GetHashCode()) ^ (_firmwareRevision == null ? 0 : _firmwareRevision.GetHashCode()));
 		}
 	}
 }

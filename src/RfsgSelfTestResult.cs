@@ -118,7 +118,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		[System.Security.SecuritySafeCritical]
 		public override int GetHashCode()
 		{
-			return Code.GetHashCode() ^ Message.GetHashCode();
+			return Code.GetHashCode() ^ (Message == null ? 0 : Message.GetHashCode());
 		}
 		#endregion Public Methods
 	}

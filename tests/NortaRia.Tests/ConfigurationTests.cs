@@ -166,6 +166,13 @@ namespace NortaRia.Tests
                 Assert.Contains("'missing'", queued.ErrorMessage);
                 Assert.Throws<ArgumentException>(() => session.Arb.ClearWaveform("missing"));
                 Assert.Equal(queued.ErrorCode, ivi.ErrorQuery().Code);
+
+                // Results holding no text compare and hash instead of throwing.
+                Assert.True(default(RfsgErrorQueryResult).Equals(default(RfsgErrorQueryResult)));
+                var noRevision = new RfsgRevisionQueryResult(null, null);
+                Assert.False(noRevision == session.Utility.RevisionQuery());
+                Assert.Contains(noRevision, new System.Collections.Generic.HashSet<RfsgRevisionQueryResult> { noRevision });
+                Assert.Contains(default(RfsgSelfTestResult), new System.Collections.Generic.HashSet<RfsgSelfTestResult> { default(RfsgSelfTestResult) });
             }
         }
 
