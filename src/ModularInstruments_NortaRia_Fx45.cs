@@ -517,9 +517,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // Throws NullReferenceException if source1 wraps a null string, since FromString
-            // accepts null.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            // FromString accepts null; a wrapped null string equals only another null string.
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -586,9 +585,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             {
                 return false;
             }
-            // Calls Equals on the argument's string, so a wrapped null string in the argument
-            // throws.
-            return source._source.Equals(_source, StringComparison.OrdinalIgnoreCase);
+            // A wrapped null string in the argument equals only another null string.
+            return string.Equals(source._source, _source, StringComparison.OrdinalIgnoreCase);
 
         }
 
@@ -599,7 +597,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            return _source == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
         /// <summary>
         /// Get the rfsg blank source
@@ -714,8 +712,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // If source1 wraps a null string this throws rather than returning false.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            // If source1 wraps a null string this returns false unless source2 does too.
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -778,8 +776,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             {
                 return false;
             }
-            // A wrapped null string in the argument makes this call throw.
-            return source._source.Equals(_source, StringComparison.OrdinalIgnoreCase);
+            // A wrapped null string in the argument equals only another null string.
+            return string.Equals(source._source, _source, StringComparison.OrdinalIgnoreCase);
 
         }
 
@@ -790,7 +788,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            return _source == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
         /// <summary>
         /// Get the rfsg local oscillator source
@@ -934,8 +932,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // Throws if the left operand wraps a null string.
-            return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
+            // A wrapped null string equals only another null string.
+            return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -998,8 +996,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             {
                 return false;
             }
-            // Throws if the argument wraps a null string.
-            return outputTerminal._outputTerminal.Equals(_outputTerminal, StringComparison.OrdinalIgnoreCase);
+            // A wrapped null string in the argument equals only another null string.
+            return string.Equals(outputTerminal._outputTerminal, _outputTerminal, StringComparison.OrdinalIgnoreCase);
 
         }
 
@@ -1010,7 +1008,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+            return _outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
         }
         /// <summary>
         /// Get the rfsg pulse modulation event output terminal
@@ -1152,8 +1150,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // Throws when source1 wraps a null string.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            // A wrapped null string equals only another null string.
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -1216,8 +1214,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             {
                 return false;
             }
-            // Throws when the argument wraps a null string.
-            return source._source.Equals(_source, StringComparison.OrdinalIgnoreCase);
+            // A wrapped null string in the argument equals only another null string.
+            return string.Equals(source._source, _source, StringComparison.OrdinalIgnoreCase);
 
         }
 
@@ -1228,7 +1226,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            return _source == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
         /// <summary>
         /// Get the rfsg pulse modulation source

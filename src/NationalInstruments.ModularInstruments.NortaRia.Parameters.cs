@@ -303,7 +303,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             // The terminal text is compared with ordinal, case-insensitive rules, so
             // FromString("pfi0") == Pfi0 is true even though they are different instances. Culture
             // plays no part, so the result is the same on every machine.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
             // Uses the same ordinal, case-insensitive rule as operator == so that Equals, == and
             // GetHashCode all agree on which values are the same.
-            return source._source.Equals(this._source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source._source, this._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             // "pfi0" are equal, so they must hash the same, or lookups in a dictionary or hash set
             // keyed by this type would miss. If the comparison in Equals changes, change this line
             // with it.
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            return _source == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
         /// <summary>
         /// Returns a string that represents the current <see cref="RfsgDigitalEdgeConfigurationListStepTriggerSource"/>.

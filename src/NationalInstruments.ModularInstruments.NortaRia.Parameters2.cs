@@ -272,7 +272,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 
             // The comparison is ordinal and ignores case. For example, "pxi_trig0" equals
             // PxiTriggerLine0, and culture never affects the result.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
             // Uses the same rule as operator ==, so that Equals, == and GetHashCode agree.
-            return source._source.Equals(this._source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source._source, this._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             // The hash follows the same case-insensitive ordinal rule as Equals. Values that
             // differ only in case must give the same hash so that keyed collections can find them.
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            return _source == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
 
         /// <summary>

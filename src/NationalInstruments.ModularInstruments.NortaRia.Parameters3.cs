@@ -285,7 +285,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 
             // The comparison is ordinal and ignores case. For example, FromString("trigin") ==
             // TriggerInputTerminal is true, and culture never changes the outcome.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
             // Uses the same rule as operator ==, so Equals, == and GetHashCode all agree.
-            return source._source.Equals(this._source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source._source, this._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             // The hash must match the case-insensitive ordinal equality. "Sync_Start" and
             // "SYNC_START" are equal, so they must share a hash for lookups in keyed collections
             // to work.
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            return _source == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
 
         /// <summary>

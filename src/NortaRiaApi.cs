@@ -89,9 +89,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 				return false;
 			}
 			// Terminal names compare ignoring case, so "clkout" equals ClockOut. Two values both
-			// built from null throw here, because _outputTerminal.Equals is called on a null
-			// string.
-			return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+			// built from null are equal.
+			return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
@@ -143,15 +142,15 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// </summary>
 		public bool Equals(RfsgFrequencyReferenceExportedOutputTerminal outputTerminal)
 		{
-			// The overloaded == handles null here; a non-null argument holding a null string still
-			// throws at the comparison below.
+			// The overloaded == handles null here; a non-null argument holding a null string
+			// equals only another such value.
 			if (outputTerminal == null)
 			{
 				return false;
 			}
 			// The comparison uses the same case-insensitive rule as GetHashCode, so equal values
 			// always hash alike.
-			return outputTerminal._outputTerminal.Equals(_outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+			return string.Equals(outputTerminal._outputTerminal, _outputTerminal, System.StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
@@ -160,9 +159,9 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		[System.Security.SecuritySafeCritical]
 		public override int GetHashCode()
 		{
-			// The hash ignores case to match Equals; a null string throws, because the comparer
-			// rejects null.
-			return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+			// The hash ignores case to match Equals; a null string, which the comparer rejects,
+			// hashes as 0.
+			return _outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
 		}
 
 		/// <summary>
@@ -282,8 +281,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 				return false;
 			}
 			// Source names match ignoring case, so "refin" equals ReferenceIn; two instances that
-			// both hold null throw here.
-			return source1._source.Equals(source2._source, System.StringComparison.OrdinalIgnoreCase);
+			// both hold null are equal.
+			return string.Equals(source1._source, source2._source, System.StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
@@ -336,7 +335,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 			{
 				return false;
 			}
-			return source._source.Equals(_source, System.StringComparison.OrdinalIgnoreCase);
+			return string.Equals(source._source, _source, System.StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
@@ -346,7 +345,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		public override int GetHashCode()
 		{
 			// The hash ignores case to stay consistent with Equals.
-			return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+			return _source == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
 		}
 
 		/// <summary>
@@ -851,7 +850,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 				return false;
 			}
 			// Marker and event terminal names compare ignoring case, so "pfi0" equals Pfi0.
-			return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+			return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
@@ -904,7 +903,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 			{
 				return false;
 			}
-			return outputTerminal._outputTerminal.Equals(_outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+			return string.Equals(outputTerminal._outputTerminal, _outputTerminal, System.StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
@@ -914,7 +913,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		public override int GetHashCode()
 		{
 			// The hash ignores case so it agrees with Equals.
-			return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+			return _outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
 		}
 
 		/// <summary>

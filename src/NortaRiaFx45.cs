@@ -185,7 +185,7 @@ public sealed class RfsgConfigurationSettledEventExportedOutputTerminal
         // Terminal names compare ordinally and case-insensitively, so "pxi_trig0" equals
         // PxiTriggerLine0. GetHashCode uses the same comparer, and this keeps hashing consistent
         // with equality.
-        return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
+        return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>Indicates whether two RfsgConfigurationSettledEventExportedOutputTerminal instances are not equal.</summary>
@@ -239,9 +239,9 @@ public sealed class RfsgConfigurationSettledEventExportedOutputTerminal
         // are null; here the current instance is never null, so this is a plain null test.
         if (outputTerminal == null)
             return false;
-        // An instance made by FromString(null) holds a null string, and comparing against it
-        // throws NullReferenceException. The predefined terminals never hold null.
-        return outputTerminal._outputTerminal.Equals(_outputTerminal, StringComparison.OrdinalIgnoreCase);
+        // An instance made by FromString(null) holds a null string, which equals only another
+        // null string. The predefined terminals never hold null.
+        return string.Equals(outputTerminal._outputTerminal, _outputTerminal, StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>Returns the hash code for this instance.</summary>
@@ -249,9 +249,9 @@ public sealed class RfsgConfigurationSettledEventExportedOutputTerminal
     [System.Security.SecuritySafeCritical]
     public override int GetHashCode()
     {
-        // StringComparer.OrdinalIgnoreCase.GetHashCode throws ArgumentNullException when the
-        // terminal string is null, which happens only for instances built from null.
-        return StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+        // StringComparer.OrdinalIgnoreCase.GetHashCode rejects a null terminal string, which
+        // only instances built from null hold; those hash as 0.
+        return _outputTerminal == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
     }
 
     /// <summary>Returns a string that represents the current instance.</summary>
@@ -756,7 +756,7 @@ public sealed class RfsgSynchronizedSampleClockDistributionLine
             return false;
         // Distribution lines compare ordinally and case-insensitively, matching the hash code
         // below.
-        return distributionLine1._distributionLine.Equals(distributionLine2._distributionLine, StringComparison.OrdinalIgnoreCase);
+        return string.Equals(distributionLine1._distributionLine, distributionLine2._distributionLine, StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>Indicates whether two <see cref="RfsgSynchronizedSampleClockDistributionLine"/> instances are not equal.</summary>
@@ -804,8 +804,8 @@ public sealed class RfsgSynchronizedSampleClockDistributionLine
     {
         if (distributionLine == null)
             return false;
-        // An instance built from a null string throws here when it is compared.
-        return distributionLine._distributionLine.Equals(_distributionLine, StringComparison.OrdinalIgnoreCase);
+        // An instance built from a null string equals only another such instance.
+        return string.Equals(distributionLine._distributionLine, _distributionLine, StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>Returns the hash code for this instance.</summary>
@@ -813,8 +813,8 @@ public sealed class RfsgSynchronizedSampleClockDistributionLine
     [System.Security.SecuritySafeCritical]
     public override int GetHashCode()
     {
-        // This throws ArgumentNullException when the distribution line string is null.
-        return StringComparer.OrdinalIgnoreCase.GetHashCode(_distributionLine);
+        // A null distribution line string, which the comparer rejects, hashes as 0.
+        return _distributionLine == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_distributionLine);
     }
 
     /// <summary>Returns a string that represents the current instance.</summary>
@@ -953,7 +953,7 @@ public sealed class RfsgSynchronizedScriptTriggerDistributionLine
             return false;
         // Script trigger lines use the same case-insensitive ordinal equality as the sample clock
         // lines.
-        return distributionLine1._distributionLine.Equals(distributionLine2._distributionLine, StringComparison.OrdinalIgnoreCase);
+        return string.Equals(distributionLine1._distributionLine, distributionLine2._distributionLine, StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>Indicates whether two <see cref="RfsgSynchronizedScriptTriggerDistributionLine"/> instances are not equal.</summary>
@@ -1001,8 +1001,8 @@ public sealed class RfsgSynchronizedScriptTriggerDistributionLine
     {
         if (distributionLine == null)
             return false;
-        // An instance built from a null string throws here when it is compared.
-        return distributionLine._distributionLine.Equals(_distributionLine, StringComparison.OrdinalIgnoreCase);
+        // An instance built from a null string equals only another such instance.
+        return string.Equals(distributionLine._distributionLine, _distributionLine, StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>Returns the hash code for this instance.</summary>
@@ -1010,8 +1010,8 @@ public sealed class RfsgSynchronizedScriptTriggerDistributionLine
     [System.Security.SecuritySafeCritical]
     public override int GetHashCode()
     {
-        // This throws ArgumentNullException when the distribution line string is null.
-        return StringComparer.OrdinalIgnoreCase.GetHashCode(_distributionLine);
+        // A null distribution line string, which the comparer rejects, hashes as 0.
+        return _distributionLine == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_distributionLine);
     }
 
     /// <summary>Returns a string that represents the current instance.</summary>

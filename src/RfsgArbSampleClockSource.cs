@@ -76,7 +76,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 				return false;
 			
 			// Ordinal, case-insensitive comparison: "CLKIN" equals ClockIn.
-			return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+			return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
 		}
 		
 		/// <summary>
@@ -149,7 +149,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 			if (source == null)
 				return false;
 			
-			return source._source.Equals(_source, StringComparison.OrdinalIgnoreCase);
+			return string.Equals(source._source, _source, StringComparison.OrdinalIgnoreCase);
 		}
 		
 		/// <summary>
@@ -159,7 +159,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		[System.Security.SecuritySafeCritical]
 		public override int GetHashCode()
 		{
-			return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+			return _source == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
 		}
 
 		/// <summary>

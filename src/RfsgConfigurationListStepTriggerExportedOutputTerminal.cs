@@ -279,7 +279,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             // A new instance is created on every call and the name is not validated. For example,
             // FromString("PFI0") is not the same object as Pfi0 but is equal to it. A null
-            // argument produces an instance whose Equals and GetHashCode throw.
+            // argument produces an instance that equals only another such instance.
             return new RfsgConfigurationListStepTriggerExportedOutputTerminal(outputTerminal);
         }
         /// <summary>
@@ -312,7 +312,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 
             // The comparison ignores case, using the same rule as GetHashCode, so equal instances
             // always produce equal hash codes.
-            return outputTerminal._outputTerminal.Equals(_outputTerminal, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(outputTerminal._outputTerminal, _outputTerminal, StringComparison.OrdinalIgnoreCase);
         }
         /// <summary>
         /// Used as a hash index for a HashTable
@@ -323,7 +323,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             // The hash ignores case so it stays consistent with Equals; "pxi_trig0" and
             // "PXI_Trig0" hash the same.
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+            return _outputTerminal == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
         }
         /// <summary>
         /// Converts the value of this instance to a String.
@@ -356,7 +356,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
         }
         /// <summary>
         /// Determines whether the specified object is not equal to the current object.

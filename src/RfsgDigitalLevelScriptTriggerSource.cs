@@ -245,9 +245,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // An instance built from a null string throws NullReferenceException here when
-            // compared against a different non-null instance.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            // An instance built from a null string equals only another such instance.
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -321,7 +320,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
 
             // The comparison ignores case, as does the hash in GetHashCode below.
-            return source._source.Equals(_source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source._source, _source, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -331,8 +330,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Throws ArgumentNullException when the instance was built from a null string.
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            // An instance built from a null string hashes as 0.
+            return _source == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
 
         /// <summary>

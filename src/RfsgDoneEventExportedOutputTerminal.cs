@@ -245,9 +245,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // An instance built from a null name throws NullReferenceException here when compared
-            // against a different non-null instance.
-            return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
+            // An instance built from a null name equals only another such instance.
+            return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -321,7 +320,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
 
             // Matching ignores case, as does GetHashCode below.
-            return outputTerminal._outputTerminal.Equals(_outputTerminal, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(outputTerminal._outputTerminal, _outputTerminal, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -331,8 +330,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Throws ArgumentNullException for an instance built from a null name.
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+            // An instance built from a null name hashes as 0.
+            return _outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
         }
 
         /// <summary>

@@ -246,7 +246,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 
             // Names compare ordinal and ignoring case, so "pfi0" and PFI0 are equal even though
             // they are distinct instances.
-            return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+            return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
         }
         
         /// <summary>
@@ -309,9 +309,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
             
             // This reads the field of the argument, which the null check above ensures is present.
-            // If this instance was created from a null string, the call throws, because
-            // String.Equals is then called on a null instance field.
-            return outputTerminal._outputTerminal.Equals(_outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+            // A null string in either instance equals only another null string.
+            return string.Equals(outputTerminal._outputTerminal, _outputTerminal, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -321,9 +320,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         public override int GetHashCode()
         {
             // The hash uses the same case-insensitive ordinal comparer as Equals, so values that
-            // compare equal also hash equally. The result depends on StringComparer handling a
-            // null field.
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+            // compare equal also hash equally. A null field hashes as 0.
+            return _outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
         }
         
         /// <summary>

@@ -74,7 +74,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 
             // Comparison is ordinal and ignores case, so FromString("refin") equals ReferenceIn
             // even though it is a different instance.
-            return source1._source.Equals(source2._source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source1._source, source2._source, StringComparison.OrdinalIgnoreCase);
         }
 
         public static bool operator !=(RfsgPxiChassisClock10Source source1, RfsgPxiChassisClock10Source source2)
@@ -115,7 +115,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             if (source == null)
                 return false;
 
-            return source._source.Equals(_source, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(source._source, _source, StringComparison.OrdinalIgnoreCase);
         }
 
         [SecuritySafeCritical]
@@ -123,7 +123,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             // Hashes with the same case-insensitive comparer as the equality members, so values
             // equal under == always land in the same hash bucket.
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
+            return _source == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(_source);
         }
 
         [SecuritySafeCritical]

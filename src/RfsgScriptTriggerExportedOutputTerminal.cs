@@ -261,7 +261,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
 
 			// Ordinal, case-insensitive comparison, so "pxi_trig0" equals PxiTriggerLine0.
-			return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
+			return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
@@ -338,7 +338,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 			if (outputTerminal == null)
 				return false;
 			
-			return outputTerminal._outputTerminal.Equals(_outputTerminal, StringComparison.OrdinalIgnoreCase);
+			return string.Equals(outputTerminal._outputTerminal, _outputTerminal, StringComparison.OrdinalIgnoreCase);
 		}
 		
 		/// <summary>
@@ -348,7 +348,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		[System.Security.SecuritySafeCritical]
 		public override int GetHashCode()
 		{
-			return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
+			return _outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_outputTerminal);
 		}
 
 		/// <summary>

@@ -108,7 +108,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
                 
             // Names compare ordinal and ignoring case, so "marker0" equals Marker0.
-            return signalIdentifier1._signalIdentifier.Equals(signalIdentifier2._signalIdentifier, System.StringComparison.OrdinalIgnoreCase);
+            return string.Equals(signalIdentifier1._signalIdentifier, signalIdentifier2._signalIdentifier, System.StringComparison.OrdinalIgnoreCase);
         }
         
         /// <summary>
@@ -165,9 +165,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
             
-            // If this instance holds a null string, the call throws, because Equals is then called
-            // on a null field.
-            return signalIdentifier._signalIdentifier.Equals(_signalIdentifier, System.StringComparison.OrdinalIgnoreCase);
+            // A null string in either instance equals only another null string.
+            return string.Equals(signalIdentifier._signalIdentifier, _signalIdentifier, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -178,7 +177,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             // Uses the same case-insensitive comparer as Equals so that the hash stays consistent
             // with equality.
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(_signalIdentifier);
+            return _signalIdentifier == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(_signalIdentifier);
         }
         
         /// <summary>

@@ -297,7 +297,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
 
             // Comparison ignores case, matching the hash in GetHashCode.
-            return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+            return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -383,16 +383,16 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // Throws if the argument's string is null, because Equals is called on it.
-            return outputTerminal._outputTerminal.Equals(this._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+            // A null string in the argument equals only another null string.
+            return string.Equals(outputTerminal._outputTerminal, this._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <inheritdoc/>
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // The hash ignores case, consistent with Equals. A null string throws.
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(this._outputTerminal);
+            // The hash ignores case, consistent with Equals. A null string hashes as 0.
+            return this._outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(this._outputTerminal);
         }
 
         /// <inheritdoc/>

@@ -302,7 +302,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 
             // Matching ignores case, so "pfi0" equals Pfi0. GetHashCode below uses the same
             // comparer so that hashed collections agree with this operator.
-            return outputTerminal1._outputTerminal.Equals(outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+            return string.Equals(outputTerminal1._outputTerminal, outputTerminal2._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -390,9 +390,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // The argument's string is the receiver here. If it holds null, this throws a
-            // NullReferenceException instead of returning false.
-            return outputTerminal._outputTerminal.Equals(this._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
+            // If the argument's string is null, this returns false unless this one is null too.
+            return string.Equals(outputTerminal._outputTerminal, this._outputTerminal, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <inheritdoc/>
@@ -400,8 +399,8 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         public override int GetHashCode()
         {
             // Must stay in step with the OrdinalIgnoreCase equality: "PFI0" and "pfi0" give the
-            // same hash. A null string makes this throw.
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(this._outputTerminal);
+            // same hash. A null string hashes as 0.
+            return this._outputTerminal == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(this._outputTerminal);
         }
 
         /// <inheritdoc/>

@@ -159,7 +159,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         public static RfsgSynchronizedStartTriggerDistributionLine FromString(string distributionLine)
         {
             // Always returns a new instance and accepts any string, including null. An instance
-            // holding null throws later in Equals or GetHashCode.
+            // holding null equals only another such instance and hashes as 0.
             return new RfsgSynchronizedStartTriggerDistributionLine(distributionLine);
         }
 
@@ -191,7 +191,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
 
             // The comparison is case-insensitive ordinal, so "pxi_trig0" equals PxiTriggerLine0.
-            return distributionLine1._distributionLine.Equals(distributionLine2._distributionLine, System.StringComparison.OrdinalIgnoreCase);
+            return string.Equals(distributionLine1._distributionLine, distributionLine2._distributionLine, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -277,16 +277,16 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 return false;
             }
 
-            // Calls Equals on the argument's string, so a null string inside the argument throws.
-            return distributionLine._distributionLine.Equals(this._distributionLine, System.StringComparison.OrdinalIgnoreCase);
+            // A null string inside the argument equals only another null string.
+            return string.Equals(distributionLine._distributionLine, this._distributionLine, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <inheritdoc/>
         [System.Security.SecuritySafeCritical]
         public override int GetHashCode()
         {
-            // Same comparer as Equals, so equal values hash alike. A null string throws.
-            return System.StringComparer.OrdinalIgnoreCase.GetHashCode(this._distributionLine);
+            // Same comparer as Equals, so equal values hash alike. A null string hashes as 0.
+            return this._distributionLine == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(this._distributionLine);
         }
 
         /// <inheritdoc/>
