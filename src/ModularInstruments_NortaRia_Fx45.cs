@@ -37,7 +37,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Gets or sets the frequency at which to upconvert/downconvert RF
         /// waveforms. This frequency must be between 275 MHz and 3000 MHz.
         /// </summary>
-        [RfsgCAttributeIdentity(1150145)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrIQOutPortCarrierFrequency)]
         public double CarrierFrequency
         {
             // Every accessor takes the session driver lock first so that property reads and writes
@@ -90,7 +90,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Gets the temperature (in Celsius) of the device when the device was last
         /// calibrated or characterized.
         /// </summary>
-        [RfsgCAttributeIdentity(1150161)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrIQOutPortTemperature)]
         public double Temperature
         {
             get
@@ -171,7 +171,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Gets the device operating temperature in degrees Celsius, at the time
         /// the device was last self-calibrated. NORTARIA returns this value from a cache.
         /// </summary>
-        [RfsgCAttributeIdentity(1150136)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrSelfCalibrationTemperature)]
         public double LastSelfCalibrationTemperature
         {
             get

@@ -18,7 +18,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// For internal use only.
         /// </summary>
-        [RfsgCAttributeIdentity(1150014)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAllowOutOfSpecificationUserSettings)]
         public bool AllowOutOfSpecificationUserSettings
         {
             get
@@ -70,7 +70,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies whether or not the IQ attenuator is used as part of digital gain setting. Depending on the value of this property, several things may occur during a call to the Configure Power Level method. Refer to Hold Attenuator Enabled for an explanation of what happens during the call.
         /// </summary>
-        [RfsgCAttributeIdentity(1150009)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAttenuatorHoldEnabled)]
         public bool AttenuatorHoldEnabled
         {
             get
@@ -118,7 +118,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Default value: 0 </para>
         ///<para>Note: The user's value must include assumed amplifier gain when an external amplifier is used.</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150010)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAttenuatorHoldMaxPower)]
         public double AttenuatorHoldMaximumPower
         {
             get
@@ -163,7 +163,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies whether or not the RF signal generator applies the thermal offset based on the value read from the RF signal generator after warmup using the internal temperature sensor.
         ///Default value: FALSE.
         /// </summary>
-        [RfsgCAttributeIdentity(1150008)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAutomaticThermalCorrection)]
         public bool AutomaticThermalCorrection
         {
             get
@@ -207,7 +207,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the bandwidth of the phase-locked loop (PLL) used to generate the 10 MHz reference. Narrower bandwidth (NARROW_10_HZ) reduces device noise on connector, and wider bandwidth (VERY_WIDE_80_KHZ) locks faster and minimizes MCL tracking error due to barometric pressure. For information about the frequency and locking characteristics of each setting, refer to the Device Properties topic in the NI RF Vector Signal Generators Help. This setting is only available for the NI 5841 and the NI 5861.
         /// </summary>
-        [RfsgCAttributeIdentity(1150133)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrRefPllBandwidth)]
         public RfsgReferencePllBandwidth ReferencePllBandwidth
         {
             get
@@ -254,7 +254,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// This property specifies the mode for driving the VCO currents from the DAC when the YIG-tuned oscillator is enabled. The device looks up bias currents in the DAC look-up table using this property as one of the keys. AUTO mode splits the bias current between the fast and slow VCO coils to obtain smooth, continuous tuning of the YIG main coil. FINE mode sends the bias current entirely to the fast VCO coil. COURSE mode sends the bias current only to the slow VCO coil.
         /// </summary>
-        [RfsgCAttributeIdentity(1150118)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrYigMainCoilDrive)]
         public RfsgYigMainCoilDriveType YigMainCoilDrive
         {
             get
@@ -301,7 +301,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Returns the maximum available peak power at the RF OUTPUT Connector. The value returned depends on the current frequency.
         ///Units: dBm.
         /// </summary>
-        [RfsgCAttributeIdentity(1150011)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPeakEnvelopePower)]
         public double PeakEnvelopePower
         {
             // This property is read-only, so no setter exists. Each read takes the lock and
@@ -331,7 +331,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///
         ///<para>Default value: NI_RFSG_VAL_SECONDS</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150082)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrFrequencySettlingUnits)]
         public RfsgRFFrequencySettlingUnits FrequencySettlingUnits
         {
             get
@@ -377,7 +377,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Minimum value: 0.0</para>
         ///Maximum value: - A float in units of 100 ns.
         /// </summary>
-        [RfsgCAttributeIdentity(1150083)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrFrequencySettling)]
         public double FrequencySettlingTime
         {
             get
@@ -426,7 +426,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Default Value: 6</para>
         ///Valid Values: -2147483647 <= FrequencyTolerance <= 15
         /// </summary>
-        [RfsgCAttributeIdentity(1150006)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrFrequencyTolerance)]
         public double FrequencyTolerance
         {
             get
@@ -471,7 +471,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies the loop bandwidth.
         ///Default value: STANDARD.
         /// </summary>
-        [RfsgCAttributeIdentity(1150027)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLoopBandwidth)]
         [Obsolete("Use LocalOscillator.LoopBandwidth property.")]
         public RfsgLoopBandwidth LoopBandwidth
         {
@@ -517,7 +517,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the peak power into the RFmax power meter, in dB.
         /// </summary>
-        [RfsgCAttributeIdentity(1150132)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPeakPowerAdjustment)]
         [EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [Obsolete("Use RF.PeakPowerAdjustment property instead.")]
         public double PeakPowerAdjustment
@@ -564,7 +564,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies whether pulse modulation is enabled.
         /// </summary>
-        [RfsgCAttributeIdentity(1250051)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPulseModulationEnabled)]
         public bool PulseModulationEnabled
         {
             get
@@ -608,7 +608,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// If you use an external power meter that can select measurement frequency, select INHERIT or FORCE.
         ///The default value is FORCE. If you select one of the other pulse modes, the FORCE value does not take effect.
         /// </summary>
-        [RfsgCAttributeIdentity(1150141)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPeakPowerAdjsutmentInheritance)]
         public RfsgPeakPowerAdjustmentInheritance PeakPowerAdjustmentInheritance
         {
             get
@@ -654,7 +654,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies whether to generate waveforms normally or to replace the waveform data with zero amplitude for Pulse Off Time.
         ///Default value: DRIVER_CONTROLLED.
         /// </summary>
-        [RfsgCAttributeIdentity(1150190)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPulseModulationMode)]
         public RfsgPulseModulationMode PulseModulationMode
         {
             get
@@ -699,7 +699,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the source driving the pulse modulation. This is ignored when PulseModOnOff Mode = Driver Controlled.
         /// </summary>
-        [RfsgCAttributeIdentity(1150308)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPulseModulationSource)]
         public RfsgPulseModulationSource PulseModulationSource
         {
             get
@@ -746,7 +746,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies whether the instrument driver identifies a HIGH level on a digital input terminal as a high voltage level or a low voltage level.
         /// </summary>
-        [RfsgCAttributeIdentity(1150307)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPulseModulationActiveLevel)]
         public RfsgTriggerLevel PulseModulationActiveLevel
         {
             get
@@ -790,7 +790,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the terminal to which to route the pulse modulation state. If the value is NONE, the NORTARIA Instrument Driver does not export this signal.
         /// </summary>
-        [RfsgCAttributeIdentity(1150309)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedPulseModulationEventOutputTerminal)]
         public RfsgExportedPulseModulationEventOutputTerminal ExportedPulseModulationEventOutputTerminal
         {
             get
@@ -836,7 +836,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the active level of the routed pulse modulation event.
         /// </summary>
-        [RfsgCAttributeIdentity(1150310)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedPulseModulationEventActiveLevel)]
         public RfsgTriggerLevel ExportedPulseModulationEventActiveLevel
         {
             get
@@ -881,7 +881,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Minimum value: 0.0</para>
         ///Maximum value: - A float specifying time in seconds unless the frequency is zero. If the frequency is zero then a float specifying adjustment in dB.
         /// </summary>
-        [RfsgCAttributeIdentity(1150137)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAmplitudeSettling)]
         public double AmplitudeSettling
         {
             get
@@ -930,7 +930,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Valid Values: - 40 C <= Correction Temperature <= 80 C</para>
         ///Default value: 25 C
         /// </summary>
-        [RfsgCAttributeIdentity(1150104)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrCorrectionTemperature)]
         public double CorrectionTemperature
         {
             get
@@ -976,7 +976,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies the type of control used for the Automatic Level Control (ALC) on the NI 5841 and NI 5861 devices. Refer to the Advanced Settings topic in the NI RF Vector Signal Generators Help for more information about these values.
         ///<para>Default value: HIGH_BANDWIDTH_DECODER_BASED</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150195)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAlcControl)]
         public RfsgAlcControl AlcControl
         {
             get
@@ -1020,7 +1020,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the auto power search method for the Configure Power Level method. This setting is only for the NI 5841 and the NI 5861.
         /// </summary>
-        [RfsgCAttributeIdentity(1150196)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAutoPowerSearch)]
         public RfsgAutoPowerSearch AutoPowerSearch
         {
             get
@@ -1065,7 +1065,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies which amplification path will be used. Depending on the value, the NORTARIA instrument driver uses a mechanical path or mmic path. This setting is only for the NI 5841 and the NI 5861.
         ///<para>Default value: Automatic</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150185)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAmplificationPath)]
         public RfsgAmplificationPath AmplificationPath
         {
             get
@@ -1111,7 +1111,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Min: 0 dB</para>
         ///Max: 100 dB
         /// </summary>
-        [RfsgCAttributeIdentity(1150173)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAttenuatorSetting)]
         public double AttenuatorSetting
         {
             get
@@ -1159,7 +1159,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Minimum Value: 0degC</para>
         ///Maximum Value: - The difference between the minimum and maximum possible values of the Correction Temperature property.
         /// </summary>
-        [RfsgCAttributeIdentity(1150244)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrThermalCorrectionTemperatureResolution)]
         public double ThermalCorrectionTemperatureResolution
         {
             get
@@ -1208,7 +1208,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         ///<para>Valid Values: 0 dB <= Thermal Correction Headroom Range <= 3 dB.</para>
         ///Default value: 3 dB.
         /// </summary>
-        [RfsgCAttributeIdentity(1150258)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrThermalCorrectionHeadroomRange)]
         public double ThermalCorrectionHeadroomRange
         {
             get
@@ -1266,7 +1266,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the name of the script to run when an edge is detected on any terminal.
         /// </summary>
-        [RfsgCAttributeIdentity(1150023)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrSelectedScript)]
         public string SelectedScriptName
         {
             get
@@ -1385,7 +1385,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies the type of script trigger.
         /// </summary>
         
-        [RfsgCAttributeIdentity(1150019)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrScriptTriggerType)]
         public RfsgScriptTriggerType TriggerType
         {
             get
@@ -1431,7 +1431,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the terminal to which the NORTARIA instrument driver exports the script trigger. You must set the terminal in this property if and only if you want to export the script trigger that you specify in the call to the Configure Script Trigger property. If you do not want to export the script trigger, use none.
         /// </summary>
-        [RfsgCAttributeIdentity(1150022)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedScriptTriggerOutputTerminal)]
         public RfsgScriptTriggerExportedOutputTerminal ExportedOutputTerminal
         {
             get
@@ -1488,7 +1488,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// The name of the script trigger terminal.
         /// </summary>
-        [RfsgCAttributeIdentity(1150116)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrScriptTriggerTerminalName)]
         public string TerminalName
         {
             get

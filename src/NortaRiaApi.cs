@@ -385,7 +385,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Enables or disables IQ Impairment.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150069)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrIQImpairmentEnabled)]
 		public bool Enabled
 		{
 			get
@@ -429,7 +429,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the units of the I Offset and Q Offset attributes.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150081)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrIQOffsetUnits)]
 		public RfsgIQOffsetUnits OffsetUnits
 		{
 			get
@@ -473,7 +473,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the I Offset correction.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150070)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrIQIOffset)]
 		public double IOffset
 		{
 			get
@@ -513,7 +513,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the Q Offset correction.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150071)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrIQQOffset)]
 		public double QOffset
 		{
 			get
@@ -553,7 +553,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the gain imbalance correction.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150072)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrIQGainImbalance)]
 		public double GainImbalance
 		{
 			get
@@ -593,7 +593,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the skew correction.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150073)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrIQSkew)]
 		public double Skew
 		{
 			get
@@ -969,7 +969,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Enables or disables the Local Oscillator Output targeting.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150013)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLoOutEnabled)]
 		public bool LOOutEnabled
 		{
 			get
@@ -1009,7 +1009,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the expected power level of the input for the Local Oscillator Input targeting.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150067)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLoInPower)]
 		public double LOInPower
 		{
 			get
@@ -1049,7 +1049,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the power level of the signal applied externally to the Local Oscillator Output.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150066)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLoOutPower)]
 		public double LOOutPower
 		{
 			get
@@ -1089,7 +1089,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the LO Source for Local Oscillator Output targeting.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150150)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLOSource)]
 		public RfsgLocalOscillatorSource Source
 		{
 			get
@@ -1137,7 +1137,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the minimum step size used throughout the local oscillator or received signal chain of a vector signal transceiver device or peripheral module.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150151)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLOFrequencyStepSize)]
 		public double FrequencyStepSize
 		{
 			get
@@ -1181,7 +1181,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// Disabled - disables fractional mode.
 		/// Enabled - enables fractional mode.
 		/// </returns>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150152)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLOPllFractionalModeEnabled)]
 		public RfsgLOPllFractionalModeEnabled PllFractionalModeEnabled
 		{
 			get
@@ -1224,7 +1224,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the Loop Bandwidth mode.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150027)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLoopBandwidth)]
 		public RfsgLoopBandwidth LoopBandwidth
 		{
 			get
@@ -1298,7 +1298,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the LO frequency for Local Oscillator Output targeting. The property must be configured after you configure the LO Source property.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150199)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLOFrequency)]
 		public double LOFrequency
 		{
 			// Per the summary, set LOFrequency only after Source; the setter itself does not
@@ -1340,7 +1340,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <summary>
 		/// Specifies the minimum step size used throughout the VCO chain in vector signal transceiver devices or peripheral modules.
 		/// </summary>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150257)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrLOVcoFrequencyStepSize)]
 		public double LOVcoFrequencyStepSize
 		{
 			get

@@ -34,7 +34,7 @@ public sealed class RfsgDeviceCharactersticsOptions : RfsgSubObject
     /// the device depends on all available warmed-up hardware.This effective tuning speed is 
     /// independent of the property value.
     /// </summary>
-    [RfsgCAttributeIdentity(1150188)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrFastTuningOption)]
     public bool FastTuningOption
     {
         get
@@ -300,7 +300,7 @@ public sealed class RfsgRFWaveformAttributes : RfsgSubObject
     /// <summary>
     /// Specifies whether the waveform is marked for RF blanking.
     /// </summary>
-    [RfsgCAttributeIdentity(1150278)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrWaveformRFBlanking)]
     public RfsgRFBlanking RFBlanking
     {
         get
@@ -419,7 +419,7 @@ public sealed class RfsgSignalPath : RfsgSubObject
     /// <summary>
     /// Selects between the subswitches connected to the RF IN channels or the RF Out waveforms.
     /// </summary>
-    [RfsgCAttributeIdentity(1150241)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrSelectedPorts)]
     public string SelectedPorts
     {
         get
@@ -457,7 +457,7 @@ public sealed class RfsgSignalPath : RfsgSubObject
     /// <summary>
     /// Returns a comma separated list of available signal output routes.
     /// </summary>
-    [RfsgCAttributeIdentity(1150249)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrAvailablePorts)]
     public string AvailablePorts
     {
         get
@@ -480,7 +480,7 @@ public sealed class RfsgSignalPath : RfsgSubObject
     /// Returns a comma separated list of paths from the RF OUT connector to the RF Path to the TRX PA and Coupler (Optional) and 5610 RF to the RF OUT connector.
     /// This field is Read-only.
     /// </summary>
-    [RfsgCAttributeIdentity(1150312)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrAvailablePaths)]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public string AvailablePaths
     {
@@ -503,7 +503,7 @@ public sealed class RfsgSignalPath : RfsgSubObject
     /// <summary>
     /// Gets or sets the path between the RF Out connector to the RF Path to the TRX PA and Coupler (Optional) and 5610 RF to the RF Out connector.
     /// </summary>
-    [RfsgCAttributeIdentity(1150311)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrSelectedPath)]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public string SelectedPath
     {
@@ -563,7 +563,7 @@ public sealed class RfsgSynchronizedSampleClock : RfsgSubObject
     /// source for its sample clock. Multiple Master devices are allowed as long there 
     /// is no cross connection between the Master devices; otherwise, errors will be generated.
     /// </summary>
-    [RfsgCAttributeIdentity(1150180)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrSyncSampleClockMaster)]
     public bool IsMaster
     {
         get
@@ -600,7 +600,7 @@ public sealed class RfsgSynchronizedSampleClock : RfsgSubObject
     /// Specifies which trigger line to use to route the sample clock. 
     /// The same line must be used by both the Master and Slave devices.
     /// </summary>
-    [RfsgCAttributeIdentity(1150181)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrSyncSampleClockDistLine)]
     public RfsgSynchronizedSampleClockDistributionLine DistributionLine
     {
         get
@@ -1057,7 +1057,7 @@ public sealed class RfsgChannelBasedIQOutPort : RfsgSubObject
     /// <summary>
     /// Common mode offset of configured IQ Out ports.
     /// </summary>
-    [RfsgCAttributeIdentity(1150148)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrIQOutPortCommonModeOffset)]
     public double CommonModeOffset
     {
         get
@@ -1093,7 +1093,7 @@ public sealed class RfsgChannelBasedIQOutPort : RfsgSubObject
     /// <summary>
     /// Defines the peak voltage level of all configured IQ Out ports.
     /// </summary>
-    [RfsgCAttributeIdentity(1150147)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrIQOutPortLevel)]
     public double Level
     {
         get
@@ -1132,7 +1132,7 @@ public sealed class RfsgChannelBasedIQOutPort : RfsgSubObject
     /// when the session is committed. Load impedance does not impact signal generation; 
     /// this properties purpose is to attenuate the peak voltage configured for generation.
     /// </summary>
-    [RfsgCAttributeIdentity(1150163)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrIQOutPortLoadImpedance)]
     public double LoadImpedance
     {
         get
@@ -1171,7 +1171,7 @@ public sealed class RfsgChannelBasedIQOutPort : RfsgSubObject
     /// This property specifies the offset from <see cref="RfsgChannelBasedIQOutPort.CommonModeOffset"/>, 
     /// for the I or Q differential signal.
     /// </summary>
-    [RfsgCAttributeIdentity(1150149)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrIQOutPortOffset)]
     public double Offset
     {
         get
@@ -1207,7 +1207,7 @@ public sealed class RfsgChannelBasedIQOutPort : RfsgSubObject
     /// <summary>
     /// Configures the terminal configuration of all configured IQ Out ports.
     /// </summary>
-    [RfsgCAttributeIdentity(1150146)]
+    [RfsgCAttributeIdentity(RfsgPropertyId.AttrIQOutPortTerminalConfiguration)]
     public RfsgTerminalConfiguration TerminalConfiguration
     {
         get

@@ -27,7 +27,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Related Topics: Exporting Signals</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrExportedMarkerEventOutputTerminal"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150064)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrExportedMarkerEventOutputTerminal)]
 		public RfsgMarkerEventExportedOutputTerminal ExportedOutputTerminal
 		{
 			get
@@ -81,7 +81,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Related Topics: Equivalent Terminal Names</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrMarkerEventTerminalName"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150115)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrMarkerEventTerminalName)]
 		public string TerminalName
 		{
 			get
@@ -113,7 +113,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrMarkerEventOutputBehaviour"/>
 		[System.Obsolete, System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150206)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrMarkerEventOutputBehaviour)]
 		public RfsgMarkerEventOutputBehaviour OutputBehaviour
 		{
 			get
@@ -162,7 +162,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Supported Instruments: NI 5610, NI 5611, NI 5612, NI 5820</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrMarkerEventOutputBehaviour"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150206)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrMarkerEventOutputBehaviour)]
 		public RfsgMarkerEventOutputBehavior OutputBehavior
 		{
 			get
@@ -209,7 +209,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Supported Instruments: NI 5610, NI 5611, NI 5612, NI 5820</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrMarkerEventPulseWidth"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150207)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrMarkerEventPulseWidth)]
 		public double PulseWidth
 		{
 			get
@@ -259,7 +259,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Supported Instruments: NI 5610, NI 5611, NI 5612, NI 5820</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrMarkerEventPulseWidthUnits"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150208)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrMarkerEventPulseWidthUnits)]
 		public RfsgMarkerEventPulseWidthUnits PulseWidthUnits
 		{
 			get
@@ -305,7 +305,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Supported Instruments: NI 5610, NI 5611, NI 5612, NI 5820</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrMarkerEventToggleInitialState"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150209)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrMarkerEventToggleInitialState)]
 		public RfsgMarkerEventToggleInitialState ToggleInitialState
 		{
 			get

@@ -19,7 +19,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Related Topics: Setting Arbitrary Waveform Properties</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrArbFilterRaisedCosineAlpha"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150060)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrArbFilterRaisedCosineAlpha)]
 		public double RaisedCosineAlpha
 		{
 			get
@@ -69,7 +69,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Related Topics: Setting Arbitrary Waveform Properties</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrArbFilterRootRaisedCosineAlpha"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150057)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrArbFilterRootRaisedCosineAlpha)]
 		public double RootRaisedCosineAlpha
 		{
 			get
@@ -118,7 +118,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// <para>Related Topics: Setting Arbitrary Waveform Properties</para>
 		/// </remarks>
 		/// <seealso cref="Internal.RfsgPropertyId.AttrArbFilterType"/>
-		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(1150056)]
+		[NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgCAttributeIdentity(NationalInstruments.ModularInstruments.NortaRia.Internal.RfsgPropertyId.AttrArbFilterType)]
 		public RfsgFilterType Filter
 		{
 			get

@@ -12,7 +12,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// </summary>
         internal RfsgBurstDetection(NortaRia session) : base(session, string.Empty){}
 
-        [RfsgCAttributeIdentity(1150273)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrBurstDetectionEnabled)]
         public RfsgBurstDetectionEnabled Enabled
         {
             get
@@ -53,7 +53,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150274)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrBurstDetectionMode)]
         public RfsgBurstDetectionMode Mode
         {
             get
@@ -92,7 +92,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150275)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrBurstDetectionMinimumQuietTime)]
         public double MinimumQuietTime
         {
             get
@@ -127,7 +127,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150276)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrBurstDetectionPowerThreshold)]
         public double PowerThreshold
         {
             get
@@ -164,7 +164,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150277)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrBurstDetectionMinimumBurstTime)]
         public double MinimumBurstTime
         {
             get

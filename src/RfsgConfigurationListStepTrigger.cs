@@ -24,7 +24,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// In a multichannel device, read <see cref="RfsgConfigurationListStepTrigger.TerminalName"/> to obtain channel qualified trigger terminal sourced from each channel. To prevent the source terminal from being connected twice, call <see cref="Disable"/> if any of these channel/terminal would be wired directly without export.
         /// </summary>
-        [RfsgCAttributeIdentity(1150117)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrConfigurationListStepTriggerTerminalName)]
         public string TerminalName
         {
             get
@@ -46,7 +46,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the terminal to which to export the configuration list trigger. Refer to the <see cref="RfsgOutputTerminal"/> for more information. 
         /// </summary>
-        [RfsgCAttributeIdentity(1150105)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedConfigurationListStepTriggerOutputTerminal)]
         public RfsgConfigurationListStepTriggerExportedOutputTerminal ExportedOutputTerminal
         {
             get
@@ -95,7 +95,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the configuration list step trigger type used to advance and traverse the configuration list.
         /// </summary>
-        [RfsgCAttributeIdentity(1150098)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrConfigurationListStepTriggerType)]
         public RfsgConfigurationListStepTriggerType TriggerType
         {
             get

@@ -42,7 +42,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the number of samples transferred from the host computer to the device onboard memory during direct DMA.
         /// </summary>
-        [RfsgCAttributeIdentity(1150048)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDataTransferBlockSize)]
         public int BlockSize
         {
             get
@@ -76,7 +76,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies if the device generates the waveform configured with the Direct DMA. In most cases, NORTARIA automatically configures this setting.
         /// </summary>
-        [RfsgCAttributeIdentity(1150042)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDirectDownloadEnabled)]
         public bool DirectDownloadEnabled
         {
             get
@@ -113,7 +113,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies maximum number of promised bytes transferred each second for end-to-end streaming.
         /// </summary>
-        [RfsgCAttributeIdentity(1150086)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDataTransferMaximumBandwidth)]
         public double MaximumBandwidth
         {
             get

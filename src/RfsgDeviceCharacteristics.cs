@@ -35,7 +35,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the arbitrary waveform generator sub-system temperature in degrees Celsius. 
         /// </summary>
-        [RfsgCAttributeIdentity(1150068)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrArbTemperature)]
         public double AwgTemperature
         {
             get
@@ -56,7 +56,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the average temperature readings from the circuit boards on the device. 
         /// </summary>
-        [RfsgCAttributeIdentity(1150017)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeviceTemperature)]
         public double DeviceTemperature
         {
             get
@@ -77,7 +77,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the Local Oscillator sub-system temperate in degrees Celsius.
         /// </summary>
-        [RfsgCAttributeIdentity(1150075)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLoTemperature)]
         public double LOTemperature
         {
             get
@@ -98,7 +98,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the hardware revision of the module.
         /// </summary>
-        [RfsgCAttributeIdentity(1150084)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrModuleRevision)]
         public string ModuleRevision
         {
             get
@@ -119,7 +119,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the serial number of the device. 
         /// </summary>
-        [RfsgCAttributeIdentity(1150026)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrSerialNumber)]
         public string SerialNumber
         {
             get
@@ -140,7 +140,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the file path of the FPGA bitfile.
         /// </summary>
-        [RfsgCAttributeIdentity(1150186)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrFpgaBitfilePath)]
         public string FpgaBitfilePath
         {
             get
@@ -161,7 +161,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the average temperature readings from the circuit boards on the device. 
         /// </summary>
-        [RfsgCAttributeIdentity(1150182)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrAETemperature)]
         public double AETemperature
         {
             get
@@ -182,7 +182,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the almost equal to temperate of FPGA data processing IP in degrees Celsius. 
         /// </summary>
-        [RfsgCAttributeIdentity(1150211)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrFpgaTemperature)]
         public double FpgaTemperature
         {
             get
@@ -203,7 +203,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the current power consumption from the supply voltage at the time the attribute is read.
         /// </summary>
-        [RfsgCAttributeIdentity(1150210)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrModulePowerConsumption)]
         public double ModulePowerConsumption
         {
             get
@@ -224,7 +224,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies in seconds the amount of time to wait between temperature readings. 
         /// </summary>
-        [RfsgCAttributeIdentity(1150212)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrTemperatureReadInterval)]
         public double TemperatureReadInterval
         {
             get
@@ -259,7 +259,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the name of the FPGA target as discovered by NI-RIO.
         /// </summary>
-        [RfsgCAttributeIdentity(1150251)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrFpgaTargetName)]
         public string FpgaTargetName
         {
             get

@@ -71,7 +71,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the amount of time in seconds NORTARIA should wait before enabling the events used to monitor the state of the NORTARIA generation and notifying the application about internal NORTARIA status. This property affects the behavior of the following APIs: <see cref="NortaRia.Initiate"/>, <see cref="NortaRia.Close"/>, and <see cref="Sources.RfsgPxiTrigger.Send"/>.
         /// </summary>
-        [RfsgCAttributeIdentity(1150154)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrEventsDelay)]
         public double Delay
         {
             get

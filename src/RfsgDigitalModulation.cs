@@ -21,7 +21,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Type of modulation to perform on the waveform.
         /// </summary>
-        [RfsgCAttributeIdentity(1150036)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDigitalModulationType)]
         public RfsgDigitalModulationType ModulationType
         {
             get
@@ -67,7 +67,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies the modulation symbol rate. This is half the data rate.
         /// <p>Units: Symbol per second (sym/s)</p>
         /// </summary>
-        [RfsgCAttributeIdentity(1150037)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDigitalModulationSymbolRate)]
         public double SymbolRate
         {
             get
@@ -110,7 +110,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Selects the waveform shape to use for the digital modulation.
         /// </summary>
-        [RfsgCAttributeIdentity(1150038)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDigitalModulationWaveformType)]
         public RfsgDigitalModulationWaveformType WaveformType
         {
             get
@@ -151,7 +151,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the order for the PRBS.
         /// </summary>
-        [RfsgCAttributeIdentity(1150039)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDigitalModulationPrbsOrder)]
         public int PrbsOrder
         {
             get
@@ -193,7 +193,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the seed for the PRBS.
         /// </summary>
-        [RfsgCAttributeIdentity(1150040)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDigitalModulationPrbsSeed)]
         public int PrbsSeed
         {
             get
@@ -237,7 +237,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// Specifies the frequency shift when the FSK modulation data bit is one.
         /// <p>Units: Hertz (Hz)</p>
         /// </summary>
-        [RfsgCAttributeIdentity(1150041)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDigitalModulationFskDeviation)]
         public double FskDeviation
         {
             get

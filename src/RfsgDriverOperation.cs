@@ -59,7 +59,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.LogicalName"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050305)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrLogicalName)]
 		public string LogicalName
 		{
 			get
@@ -84,7 +84,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.IOResourceDescriptor"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050304)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrIoResourceDescriptor)]
 		public string IOResourceDescriptor
 		{
 			get
@@ -106,7 +106,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.Cache"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050004)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrCache)]
 		public bool Cache
 		{
 			get
@@ -145,7 +145,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.QueryInstrumentStatus"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050003)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrQueryInstrumentStatus)]
 		public bool QueryInstrumentStatus
 		{
 			get
@@ -184,7 +184,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.RangeCheck"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050002)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrRangeCheck)]
 		public bool RangeCheck
 		{
 			get
@@ -223,7 +223,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.Simulate"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050005)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrSimulate)]
 		public bool Simulate
 		{
 			get
@@ -252,7 +252,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.DriverSetup"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050007)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrDriverSetup)]
 		public string DriverSetup
 		{
 			get
@@ -294,7 +294,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		/// Each explicit interface property repeats the attribute ID of the public property it
 		/// forwards to. This lets ResetAttribute resolve the ID from either PropertyInfo.
 		/// </summary>
-		[Internal.RfsgCAttributeIdentity(1050004)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrCache)]
 		bool IIviDriverOperation.Cache
 		{
 			[SecuritySafeCritical]
@@ -303,7 +303,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 			set { Cache = value; }
 		}
 
-		[Internal.RfsgCAttributeIdentity(1050003)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrQueryInstrumentStatus)]
 		bool IIviDriverOperation.QueryInstrumentStatus
 		{
 			[SecuritySafeCritical]
@@ -312,7 +312,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 			set { QueryInstrumentStatus = value; }
 		}
 
-		[Internal.RfsgCAttributeIdentity(1050002)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrRangeCheck)]
 		bool IIviDriverOperation.RangeCheck
 		{
 			[SecuritySafeCritical]
@@ -321,7 +321,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 			set { RangeCheck = value; }
 		}
 
-		[Internal.RfsgCAttributeIdentity(1050005)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrSimulate)]
 		bool IIviDriverOperation.Simulate
 		{
 			[SecuritySafeCritical]
@@ -337,7 +337,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.InterchangeCheck"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050021)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrInterchangeCheck)]
 		public bool InterchangeCheck
 		{
 			get
@@ -427,7 +427,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/OperationClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.RecordCoercions"]/*' />
-		[Internal.RfsgCAttributeIdentity(1050006)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrRecordCoercions)]
 		public bool RecordCoercions
 		{
 			get

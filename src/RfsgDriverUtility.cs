@@ -714,7 +714,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/UtilityClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.LoadConfigurationsFromFileLoadOptions"]/*' />
-		[Internal.RfsgCAttributeIdentity(1150290)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrLoadConfigurationsFromFileLoadOptions)]
 		public RfsgLoadConfigurationsFromFileLoadOptions LoadConfigurationsFromFileLoadOptions
 		{
 			get
@@ -757,7 +757,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
 		}
 
 		/// <include file='DriverDocumentation/UtilityClass.xml' path='doc/member[@name="P:NationalInstruments.ModularInstruments.NortaRia.LoadConfigurationsFromFileResetOptions"]/*' />
-		[Internal.RfsgCAttributeIdentity(1150291)]
+		[Internal.RfsgCAttributeIdentity(Internal.RfsgPropertyId.AttrLoadConfigurationsFromFileResetOptions)]
 		public RfsgLoadConfigurationsFromFileResetOptions LoadConfigurationsFromFileResetOptions
 		{
 			get

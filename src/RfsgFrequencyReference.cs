@@ -41,7 +41,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <p>DIO/PFI6</p>
         /// <p>DIO/PFI7</p>
         /// </summary>
-        [RfsgCAttributeIdentity(1150053)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedRefClockOutputTerminal)]
         public RfsgFrequencyReferenceExportedOutputTerminal ExportedOutputTerminal
         {
             get
@@ -117,7 +117,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <p>DIO/PFI6      -  Uses the external reference provided through the DIO/PFI6 connector.</p>
         /// <p>DIO/PFI7      -  Uses the external reference provided through the DIO/PFI7 connector.</p>
         /// </summary>
-        [RfsgCAttributeIdentity(1150001)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrRefClockSource)]
         public RfsgFrequencyReferenceSource Source
         {
             get
@@ -166,7 +166,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// For PXIe-5644R / PXIe-5644R (3 GHz) / PXIe-5645R / PXIe-5646R, the rate is restricted to either 10e6 or 100e6.
         /// For other devices, the rate should be specified as 0.0
         /// </summary>
-        [RfsgCAttributeIdentity(1250322)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrRefClockRate)]
         public double Rate
         {
             get
@@ -213,7 +213,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <p>VXIclk -  Uses the clock from the VXI or PXI-1 system.</p>
         /// <p>RefIn  -  Uses the reference clock provided through the REF IN connector.</p>
         /// </summary>
-        [RfsgCAttributeIdentity(1150004)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPxiChassisClk10Source)]
         public RfsgPxiChassisClock10Source PxiChassisClock10Source
         {
             get

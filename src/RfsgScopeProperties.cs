@@ -18,7 +18,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the type of deembedding that is used for the port associated with the channelName. For vector signal generators, you can specify one of the RFSG_DEEMBEDDING_* values to select deembedding. Some instruments also support populating multiple deembedding tables and selecting the table to use at run-time.</summary>
-        [RfsgCAttributeIdentity(1150252)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeembeddingType)]
         public RfsgDeembeddingType DeembeddingType
         {
             get
@@ -68,7 +68,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the name of the deembedding table that the RF signal generator uses.</summary>
-        [RfsgCAttributeIdentity(1150253)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeembeddingSelectedTable)]
         public string DeembeddingSelectedTable
         {
             get
@@ -111,7 +111,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets the deembedding gain in <b>dB</b>.</summary>
-        [RfsgCAttributeIdentity(1150289)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeembeddingCompensationGain)]
         public double DeembeddingCompensationGain
         {
             get
@@ -406,7 +406,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the type of deembedding that is used for the port of this channel.</summary>
-        [RfsgCAttributeIdentity(1150252)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeembeddingType)]
         public RfsgDeembeddingType DeembeddingType
         {
             get
@@ -447,7 +447,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the name of the deembedding table used for the port of this channel.</summary>
-        [RfsgCAttributeIdentity(1150253)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeembeddingSelectedTable)]
         public string DeembeddingSelectedTable
         {
             get
@@ -489,7 +489,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets the deembedding gain in <b>dB</b>.</summary>
-        [RfsgCAttributeIdentity(1150289)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeembeddingCompensationGain)]
         public double DeembeddingCompensationGain
         {
             get
@@ -668,7 +668,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets the device temperature.</summary>
-        [RfsgCAttributeIdentity(1150017)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrDeviceTemperature)]
         public double DeviceTemperature
         {
             get
@@ -701,7 +701,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets whether the LO output is enabled.</summary>
-        [RfsgCAttributeIdentity(1150013)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLoOutEnabled)]
         public bool LOOutEnabled
         {
             get
@@ -740,7 +740,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the LO input power.</summary>
-        [RfsgCAttributeIdentity(1150067)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLoInPower)]
         public double LOInPower
         {
             get
@@ -779,7 +779,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the loop bandwidth of the LO.</summary>
-        [RfsgCAttributeIdentity(1150027)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLoopBandwidth)]
         public RfsgLoopBandwidth LoopBandwidth
         {
             get
@@ -820,7 +820,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the LO output power.</summary>
-        [RfsgCAttributeIdentity(1150066)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLoOutPower)]
         public double LOOutPower
         {
             get
@@ -859,7 +859,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets whether the fractional mode of the LO PLL is enabled.</summary>
-        [RfsgCAttributeIdentity(1150152)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLOPllFractionalModeEnabled)]
         public RfsgLOPllFractionalModeEnabled PllFractionalModeEnabled
         {
             get
@@ -900,7 +900,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the source of the LO.</summary>
-        [RfsgCAttributeIdentity(1150150)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLOSource)]
         public RfsgLocalOscillatorSource Source
         {
             get
@@ -944,7 +944,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the LO frequency.</summary>
-        [RfsgCAttributeIdentity(1150199)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrLOFrequency)]
         public double LOFrequency
         {
             get
@@ -992,7 +992,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the terminal to which the configuration settled event is exported.</summary>
-        [RfsgCAttributeIdentity(1150129)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedConfigurationSettledEventOutputTerminal)]
         public RfsgConfigurationSettledEventExportedOutputTerminal OutputTerminal
         {
             get
@@ -1035,7 +1035,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets the name of the terminal of the configuration settled event.</summary>
-        [RfsgCAttributeIdentity(1150194)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrConfigurationSettledEventTerminalName)]
         public string TerminalName
         {
             get

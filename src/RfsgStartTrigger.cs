@@ -22,7 +22,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             _synchronized = new RfsgSynchronizedStartTrigger(session, ChannelName);
         }
 
-        [RfsgCAttributeIdentity(1250458)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrStartTriggerType)]
         public RfsgStartTriggerType TriggerType
         {
             get
@@ -60,7 +60,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150003)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedStartTriggerOutputTerminal)]
         public RfsgStartTriggerExportedOutputTerminal ExportedOutputTerminal
         {
             get
@@ -115,7 +115,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             get { return _synchronized; }
         }
 
-        [RfsgCAttributeIdentity(1150114)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrStartTriggerTerminalName)]
         public string TerminalName
         {
             get

@@ -13,7 +13,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// </summary>
         internal RfsgStartedEvent(NortaRia session, string channelName) : base(session, channelName){}
 
-        [RfsgCAttributeIdentity(1150065)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrExportedStartedEventOutputTerminal)]
         public RfsgStartedEventExportedOutputTerminal ExportedOutputTerminal
         {
             get
@@ -57,7 +57,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150112)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrStartedEventTerminalName)]
         public string TerminalName
         {
             get

@@ -12,7 +12,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// <para>Gets the remaining space in the currently configured waveform for streaming.</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150047)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrStreamingSpaceAvailableInWaveform)]
         public long SpaceAvailableInWaveform
         {
             // Read-only and re-read from the driver on every access, so two reads can differ while
@@ -39,7 +39,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// <para>Specifies whether the instrument driver performs streaming.</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150045)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrStreamingEnabled)]
         public bool StreamingEnabled
         {
             get
@@ -77,7 +77,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// <para>Specifies the name of the waveform used for streaming.</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150046)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrStreamingWaveformName)]
         public string StreamingWaveformName
         {
             get
@@ -115,7 +115,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// <para>Specifies the write timeout for the waveform used for streaming.</para>
         /// </summary>
-        [RfsgCAttributeIdentity(1150140)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrStreamingWriteTimeout)]
         public double WriteTimeout
         {
             get

@@ -24,7 +24,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies whether you want the device to be the Master or a Slave in Script Trigger Synchronization topology.
         /// </summary>
-        [RfsgCAttributeIdentity(1150142)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrSyncScriptTriggerMaster)]
         [SuppressMessage("Microsoft.Naming", "CA1700:DoNotNameEnumValuesReserved", MessageId = "True")]
         public bool IsMaster
         {
@@ -77,7 +77,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <remarks>
         /// Supported Devices: 5670/5671/5672/5673/5672R/5673R/5841/5842/5842R/5644R (1 GHz, 2nd Gen)
         /// </remarks>
-        [RfsgCAttributeIdentity(1150143)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrSyncScriptTriggerDistLine)]
         public RfsgSynchronizedScriptTriggerDistributionLine DistributionLine
         {
             get

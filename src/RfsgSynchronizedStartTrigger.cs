@@ -23,7 +23,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies whether you want the device to be the Master or a Slave in Start Trigger Synchronization topology.
         /// </summary>
-        [RfsgCAttributeIdentity(1150155)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrSyncStartTriggerMaster)]
         [SuppressMessage("Microsoft.Naming", "CA1700:DoNotNameEnumValuesReserved", MessageId = "True")]
         public bool IsMaster
         {
@@ -75,7 +75,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <remarks>
         /// Supported Devices: 5670/5671/5672/5673/5672R/5673R/5841/5842/5842R/5644R (1 GHz, 2nd Gen)
         /// </remarks>
-        [RfsgCAttributeIdentity(1150156)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrSyncStartTriggerDistLine)]
         public RfsgSynchronizedStartTriggerDistributionLine DistributionLine
         {
             get

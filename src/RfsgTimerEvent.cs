@@ -23,7 +23,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Specifies the time (in seconds) before a Timer event occurs.
         /// </summary>
-        [RfsgCAttributeIdentity(1150100)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrTimerEventInterval)]
         public double Interval
         {
             get

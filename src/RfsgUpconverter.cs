@@ -12,7 +12,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// </summary>
         internal RfsgUpconverter(NortaRia session, string channelName) : base(session, channelName){}
 
-        [RfsgCAttributeIdentity(1154098)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrUpconverterCenterFrequency)]
         public double CenterFrequency
         {
             get
@@ -51,7 +51,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1154097)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrUpconverterGain)]
         public double Gain
         {
             get
@@ -87,7 +87,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150160)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrUpconverterFrequencyOffset)]
         public double FrequencyOffset
         {
             get
@@ -124,7 +124,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
             }
         }
 
-        [RfsgCAttributeIdentity(1150248)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrUpconverterFrequencyOffsetMode)]
         public UpconverterFrequencyOffsetMode FrequencyOffsetMode
         {
             get

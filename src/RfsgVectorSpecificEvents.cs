@@ -134,7 +134,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the bandwidth of the arb waveform, in <b>Hz</b>. This attribute is unused if ignoreDuc is set to RFSG_VAL_TRUE in rfsg_WriteArbWaveform.</summary>
-        [RfsgCAttributeIdentity(1150264)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrWaveformSignalBandwidth)]
         public double SignalBandwidth
         {
             get
@@ -175,7 +175,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the rate of the arb waveform samples, in <b>Hz</b>. You must set this attribute each time you create a new waveform. This attribute sets the IQ Rate for the specified arb waveform. To obtain the IQ Rate of the generated RF signal, refer to RFSG_ATTR_ARB_IQ_RATE.</summary>
-        [RfsgCAttributeIdentity(1150263)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrWaveformIQRate)]
         public double IQRate
         {
             get
@@ -214,7 +214,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the scaling coefficient to adjust the power level of the waveform. The runtimeScaling coefficient is applied when the waveform is transferred to the onboard memory for generation. If you want to change any properties that are calculated as a function of the runtimeScaling coefficient, you need to restart the generation. After modifying runtimeScaling coefficient, you must re-download the waveform to apply the change.</summary>
-        [RfsgCAttributeIdentity(1150265)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrWaveformRuntimeScaling)]
         public double RuntimeScaling
         {
             get
@@ -253,7 +253,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets the file path of the waveform that directly called WriteWaveform or rfsg_WriteArbWaveform.</summary>
-        [RfsgCAttributeIdentity(1150272)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrWaveformFilePath)]
         public string FilePath
         {
             get
@@ -275,7 +275,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets or sets the peak-to-average power ratio of the arb waveform. The driver writes this value to the waveform header within the file. The information is not saved in the waveform header until you call rfsg_WriteArbWaveform. You must set this attribute each time you create a new waveform.</summary>
-        [RfsgCAttributeIdentity(1150266)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrWaveformPapr)]
         public double Papr
         {
             get
@@ -314,7 +314,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         }
 
         /// <summary>Gets the size of the waveform, in bytes, that you created by calling rfsg_WriteArbWaveform or WriteWaveform.</summary>
-        [RfsgCAttributeIdentity(1150297)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrWaveformSize)]
         public int WaveformSize
         {
             get

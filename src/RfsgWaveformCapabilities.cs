@@ -19,7 +19,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the maximum number of waveforms that can be created. This is associated with waveform memory.  
         /// </summary>
-        [RfsgCAttributeIdentity(1250454)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrArbMaxNumberWaveforms)]
         public int MaximumNumberOfWaveforms
         {
             get
@@ -45,7 +45,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the minimum number of samples that each waveform should contain.  
         /// </summary>
-        [RfsgCAttributeIdentity(1250456)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrArbWaveformSizeMin)]
         public int WaveformSizeMinimum
         {
             get
@@ -66,7 +66,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the maximum number of samples that each waveform can contain.  
         /// </summary>
-        [RfsgCAttributeIdentity(1250457)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrArbWaveformSizeMax)]
         public int WaveformSizeMaximum
         {
             get
@@ -87,7 +87,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// <summary>
         /// Indicates the size of each waveform must be a multiple of this property value.
         /// </summary>
-        [RfsgCAttributeIdentity(1250455)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrArbWaveformQuantum)]
         public int WaveformQuantum
         {
             get
