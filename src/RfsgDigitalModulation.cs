@@ -32,7 +32,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                     driverLock = Session.Utility.Lock();
                     // The integer from the driver is cast to the enum without a range check, so an
                     // unknown driver value comes back as an undefined enum member.
-                    return unchecked((RfsgDigitalModulationType)Session.Properties.GetInt(RfsgPropertyId.AttrDigitalModulationType, ChannelName));
+                    return (RfsgDigitalModulationType)Session.Properties.GetInt(RfsgPropertyId.AttrDigitalModulationType, ChannelName);
                 }
                 finally
                 {
@@ -51,7 +51,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                     driverLock = Session.Utility.Lock();
                     // The enum is passed to the driver as its raw integer. An undefined value
                     // reaches the driver unchanged, and the driver does the validation.
-                    Session.Properties.SetInt(RfsgPropertyId.AttrDigitalModulationType, ChannelName, unchecked((int)value));
+                    Session.Properties.SetInt(RfsgPropertyId.AttrDigitalModulationType, ChannelName, (int)value);
                 }
                 finally
                 {
@@ -119,7 +119,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 try
                 {
                     driverLock = Session.Utility.Lock();
-                    return unchecked((RfsgDigitalModulationWaveformType)Session.Properties.GetInt(RfsgPropertyId.AttrDigitalModulationWaveformType, ChannelName));
+                    return (RfsgDigitalModulationWaveformType)Session.Properties.GetInt(RfsgPropertyId.AttrDigitalModulationWaveformType, ChannelName);
                 }
                 finally
                 {
@@ -136,7 +136,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                 try
                 {
                     driverLock = Session.Utility.Lock();
-                    Session.Properties.SetInt(RfsgPropertyId.AttrDigitalModulationWaveformType, ChannelName, unchecked((int)value));
+                    Session.Properties.SetInt(RfsgPropertyId.AttrDigitalModulationWaveformType, ChannelName, (int)value);
                 }
                 finally
                 {
