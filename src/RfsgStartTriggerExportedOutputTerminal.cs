@@ -362,9 +362,9 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         public override bool Equals(object obj)
         {
             // A null or foreign-typed object becomes null and compares unequal.
-            RfsgStartTriggerExportedOutputTerminal obj2 = obj as RfsgStartTriggerExportedOutputTerminal;
+            RfsgStartTriggerExportedOutputTerminal other = obj as RfsgStartTriggerExportedOutputTerminal;
 
-            return Equals(obj2);
+            return Equals(other);
         }
 
         /// <summary>

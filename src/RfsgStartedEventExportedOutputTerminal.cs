@@ -368,9 +368,9 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         {
             // When obj is null or of another type, "as" gives null and the typed Equals returns
             // false.
-            RfsgStartedEventExportedOutputTerminal obj2 = obj as RfsgStartedEventExportedOutputTerminal;
+            RfsgStartedEventExportedOutputTerminal other = obj as RfsgStartedEventExportedOutputTerminal;
 
-            return Equals(obj2);
+            return Equals(other);
         }
 
         /// <summary>

@@ -256,9 +256,9 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         public override bool Equals(object obj)
         {
             // Null or other types become null and make Equals return false.
-            RfsgSynchronizedStartTriggerDistributionLine obj2 = obj as RfsgSynchronizedStartTriggerDistributionLine;
+            RfsgSynchronizedStartTriggerDistributionLine other = obj as RfsgSynchronizedStartTriggerDistributionLine;
 
-            return Equals(obj2);
+            return Equals(other);
         }
 
         /// <summary>
