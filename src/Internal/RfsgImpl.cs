@@ -38,7 +38,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             NortaRia rfsgSession,
             IntPtr instrumentHandle)
         {
-            string instrumentHandlePath = string.Empty;
+            string driverPrefix = string.Empty;
 
             try
             {
@@ -48,10 +48,10 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
                 // exception.
                 Handle = RfsgHandle.CreateFromCHandle(instrumentHandle, false);
                 Session = rfsgSession;
-                // Reads a string attribute from the adopted session. It must equal "nortaRia"
+                // Reads the driver prefix of the adopted session. It must equal "nortaRia"
                 // exactly, compared ordinally and case-sensitively, or the handle is rejected
                 // below.
-                instrumentHandlePath = GetAttributeViString("", 1050302);
+                driverPrefix = GetAttributeViString("", (int)RfsgPropertyId.AttrSpecificDriverPrefix);
             }
             catch (Exception e)
             {
@@ -62,7 +62,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             }
 
             // verify that the handle points to a real RFSG session.
-            if (!String.Equals("nortaRia", instrumentHandlePath, StringComparison.Ordinal))
+            if (!String.Equals("nortaRia", driverPrefix, StringComparison.Ordinal))
             {
                 throw ExceptionBuilderBase.InvalidArgument(
                     "instrumentHandle",
