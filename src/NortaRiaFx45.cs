@@ -386,7 +386,7 @@ private ConcurrentDictionary<string, RfsgRFWaveformAttributes> _rfWaveformAttrib
             // case-sensitive, so "WAVEFORM::w1" passes and would be prefixed again.
             if(waveformName.StartsWith("waveform::"))
                 throw RfsgExceptionBuilder.InvalidChannelNameException(waveformName);
-            String channelName = "waveform::" +  (string)waveformName;
+            String channelName = "waveform::" + waveformName;
 
             // GetOrAdd builds a new RfsgRFWaveformAttributes on every call, even when the name is
             // already cached; only the first instance stored for a name is ever returned, and
