@@ -107,7 +107,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
         {
             // Widening int to long is lossless, so the stored value always equals the value passed
             // in.
-            _rfsgProperties.SetLong((int)attributeIdentifier, repeatedCapability, (long)value);
+            _rfsgProperties.SetLong((int)attributeIdentifier, repeatedCapability, value);
         }
     }
 }
