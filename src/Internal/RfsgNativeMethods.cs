@@ -50,296 +50,296 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
 
         #region Imports and P/Invoke managment
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_Abort", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_Abort", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Abort32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_Abort", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_Abort", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Abort64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_AllocateArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_AllocateArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 AllocateArbWaveform32(RfsgHandle instrumentHandle, String name, Int32 sizeInSamples);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_AllocateArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_AllocateArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 AllocateArbWaveform64(RfsgHandle instrumentHandle, String name, Int32 sizeInSamples);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CheckGenerationStatus", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CheckGenerationStatus", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckGenerationStatus32(RfsgHandle instrumentHandle, out UInt16 isDone);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CheckGenerationStatus", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CheckGenerationStatus", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckGenerationStatus64(RfsgHandle instrumentHandle, out UInt16 isDone);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ClearAllArbWaveforms", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ClearAllArbWaveforms", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearAllArbWaveforms32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ClearAllArbWaveforms", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ClearAllArbWaveforms", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearAllArbWaveforms64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ClearArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ClearArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearArbWaveform32(RfsgHandle instrumentHandle, String name);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ClearArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ClearArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearArbWaveform64(RfsgHandle instrumentHandle, String name);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ClearError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ClearError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearError32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ClearError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ClearError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearError64(RfsgHandle instrumentHandle);
         /// <summary>
         /// Close takes a raw IntPtr rather than RfsgHandle. A caller can therefore close the native
         /// session from a handle's release path without marshalling the handle object itself.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_close", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_close", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 close32(IntPtr instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_close", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_close", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 close64(IntPtr instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_Commit", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_Commit", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Commit32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_Commit", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_Commit", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Commit64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDigitalEdgeConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDigitalEdgeConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalEdgeConfigurationListStepTrigger32(RfsgHandle instrumentHandle, String source, Int32 edge);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDigitalEdgeConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDigitalEdgeConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalEdgeConfigurationListStepTrigger64(RfsgHandle instrumentHandle, String source, Int32 edge);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDigitalEdgeScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDigitalEdgeScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalEdgeScriptTrigger32(RfsgHandle instrumentHandle, String triggerIdentifier, String source, Int32 edge);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDigitalEdgeScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDigitalEdgeScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalEdgeScriptTrigger64(RfsgHandle instrumentHandle, String triggerIdentifier, String source, Int32 edge);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDigitalEdgeStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDigitalEdgeStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalEdgeStartTrigger32(RfsgHandle instrumentHandle, String source, Int32 edge);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDigitalEdgeStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDigitalEdgeStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalEdgeStartTrigger64(RfsgHandle instrumentHandle, String source, Int32 edge);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDigitalLevelScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDigitalLevelScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalLevelScriptTrigger32(RfsgHandle instrumentHandle, String triggerIdentifier, String source, Int32 level);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDigitalLevelScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDigitalLevelScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalLevelScriptTrigger64(RfsgHandle instrumentHandle, String triggerIdentifier, String source, Int32 level);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDigitalModulationUserDefinedWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDigitalModulationUserDefinedWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalModulationUserDefinedWaveform32(RfsgHandle instrumentHandle, Int32 numberOfSamples, SByte[] userDefinedWaveform);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDigitalModulationUserDefinedWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDigitalModulationUserDefinedWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDigitalModulationUserDefinedWaveform64(RfsgHandle instrumentHandle, Int32 numberOfSamples, SByte[] userDefinedWaveform);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureRefClock", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureRefClock", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureRefClock32(RfsgHandle instrumentHandle, String refClockSource, Double refClockRate);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureRefClock", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureRefClock", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureRefClock64(RfsgHandle instrumentHandle, String refClockSource, Double refClockRate);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureRF", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureRF", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureRF32(RfsgHandle instrumentHandle, Double frequency, Double powerLevel);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureRF", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureRF", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureRF64(RfsgHandle instrumentHandle, Double frequency, Double powerLevel);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureSoftwareScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureSoftwareScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureSoftwareScriptTrigger32(RfsgHandle instrumentHandle, String triggerIdentifier);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureSoftwareScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureSoftwareScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureSoftwareScriptTrigger64(RfsgHandle instrumentHandle, String triggerIdentifier);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureSoftwareStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureSoftwareStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureSoftwareStartTrigger32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureSoftwareStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureSoftwareStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureSoftwareStartTrigger64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CreateConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CreateConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CreateConfigurationList32(RfsgHandle instrumentHandle, String listName, Int32 numberOfAttributes, Int32[] configurationListAttributes, UInt16 setAsActiveList);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CreateConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CreateConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CreateConfigurationList64(RfsgHandle instrumentHandle, String listName, Int32 numberOfAttributes, Int32[] configurationListAttributes, UInt16 setAsActiveList);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CreateConfigurationListStep", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CreateConfigurationListStep", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CreateConfigurationListStep32(RfsgHandle instrumentHandle, UInt16 setAsActiveStep);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CreateConfigurationListStep", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CreateConfigurationListStep", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CreateConfigurationListStep64(RfsgHandle instrumentHandle, UInt16 setAsActiveStep);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_DeleteConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_DeleteConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DeleteConfigurationList32(RfsgHandle instrumentHandle, String listName);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_DeleteConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_DeleteConfigurationList", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DeleteConfigurationList64(RfsgHandle instrumentHandle, String listName);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_Disable", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_Disable", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Disable32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_Disable", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_Disable", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Disable64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_DisableConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_DisableConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DisableConfigurationListStepTrigger32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_DisableConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_DisableConfigurationListStepTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DisableConfigurationListStepTrigger64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_DisableScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_DisableScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DisableScriptTrigger32(RfsgHandle instrumentHandle, String triggerIdentifier);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_DisableScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_DisableScriptTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DisableScriptTrigger64(RfsgHandle instrumentHandle, String triggerIdentifier);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_DisableStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_DisableStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DisableStartTrigger32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_DisableStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_DisableStartTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DisableStartTrigger64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_error_message", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_error_message", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 error_message32(RfsgHandle instrumentHandle, Int32 errorCode, StringBuilder errorMessage);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_error_message", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_error_message", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 error_message64(RfsgHandle instrumentHandle, Int32 errorCode, StringBuilder errorMessage);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_error_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_error_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 error_query32(RfsgHandle instrumentHandle, out Int32 errorCode, StringBuilder errorMessage);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_error_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_error_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 error_query64(RfsgHandle instrumentHandle, out Int32 errorCode, StringBuilder errorMessage);
         /// <summary>
         /// This import and the other ones that omit CharSet default to CharSet.Ansi, so its strings
         /// marshal as ANSI like the rest.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ExportSignal", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ExportSignal", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ExportSignal32(RfsgHandle instrumentHandle, Int32 signal, String signalIdentifier, String outputTerminal);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ExportSignal", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ExportSignal", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ExportSignal64(RfsgHandle instrumentHandle, Int32 signal, String signalIdentifier, String outputTerminal);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViBoolean32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out UInt16 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViBoolean64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out UInt16 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViInt3232(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int32 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViInt3264(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int32 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViInt6432(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int64 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViInt6464(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int64 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViReal6432(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Double attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViReal6464(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Double attributeValue);
         /// <summary>
         /// The out RfsgHandle makes the marshaller construct a new handle object for the returned
         /// session, and that object then owns the value.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViSession32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out RfsgHandle attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViSession64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out RfsgHandle attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViString32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int32 bufferSize, StringBuilder attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetAttributeViString64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int32 bufferSize, StringBuilder attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetError32(RfsgHandle instrumentHandle, out Int32 errorCode, Int32 bufferSize, StringBuilder description);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetError", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetError64(RfsgHandle instrumentHandle, out Int32 errorCode, Int32 bufferSize, StringBuilder description);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetSelfCalibrationDateAndTime", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetSelfCalibrationDateAndTime", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetSelfCalibrationDateAndTime32(RfsgHandle instrumentHandle, Int32 module, out Int32 year, out Int32 month, out Int32 day, out Int32 hour, out Int32 minute, out Int32 second);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetSelfCalibrationDateAndTime", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetSelfCalibrationDateAndTime", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetSelfCalibrationDateAndTime64(RfsgHandle instrumentHandle, Int32 module, out Int32 year, out Int32 month, out Int32 day, out Int32 hour, out Int32 minute, out Int32 second);
         /// <summary>
         /// The returned session is wrapped in an RfsgHandle as soon as the call returns, so it is
         /// released even if the caller never stores it.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_init", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_init", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 init32(String resourceName, UInt16 iDQuery, UInt16 reset, out RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_init", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_init", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 init64(String resourceName, UInt16 iDQuery, UInt16 reset, out RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_Initiate", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_Initiate", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Initiate32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_Initiate", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_Initiate", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 Initiate64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_InitWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_InitWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 InitWithOptions32(String resourceName, UInt16 iDQuery, UInt16 reset, String optionString, out RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_InitWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_InitWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 InitWithOptions64(String resourceName, UInt16 iDQuery, UInt16 reset, String optionString, out RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_InvalidateAllAttributes", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_InvalidateAllAttributes", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 InvalidateAllAttributes32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_InvalidateAllAttributes", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_InvalidateAllAttributes", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 InvalidateAllAttributes64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_PerformThermalCorrection", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_PerformThermalCorrection", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 PerformThermalCorrection32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_PerformThermalCorrection", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_PerformThermalCorrection", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 PerformThermalCorrection64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_reset", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_reset", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 reset32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_reset", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_reset", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 reset64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ResetAttribute", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ResetAttribute", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetAttribute32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ResetAttribute", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ResetAttribute", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetAttribute64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ResetDevice", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ResetDevice", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetDevice32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ResetDevice", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ResetDevice", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetDevice64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ResetWithDefaults", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ResetWithDefaults", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetWithDefaults32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ResetWithDefaults", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ResetWithDefaults", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetWithDefaults64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_revision_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_revision_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 revision_query32(RfsgHandle instrumentHandle, [Out] StringBuilder instrumentDriverRevision, StringBuilder firmwareRevision);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_revision_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_revision_query", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 revision_query64(RfsgHandle instrumentHandle, StringBuilder instrumentDriverRevision, StringBuilder firmwareRevision);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_self_test", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_self_test", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 self_test32(RfsgHandle instrumentHandle, out Int16 selfTestResult, StringBuilder selfTestMessage);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_self_test", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_self_test", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 self_test64(RfsgHandle instrumentHandle, out Int16 selfTestResult, StringBuilder selfTestMessage);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SelfCal", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SelfCal", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SelfCal32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SelfCal", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SelfCal", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SelfCal64(RfsgHandle instrumentHandle);
         /// <summary>
         /// Here stepsToOmit is signed Int64, while ResetWithOptions takes an unsigned UInt64. Both
         /// are 64 bits wide on the native side.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SelfCalibrateRange", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SelfCalibrateRange", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SelfCalibrateRange32(RfsgHandle instrumentHandle, Int64 stepsToOmit, Double minFrequency, Double maxFrequency, Double minPowerLevel, Double maxPowerLevel);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SelfCalibrateRange", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SelfCalibrateRange", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SelfCalibrateRange64(RfsgHandle instrumentHandle, Int64 stepsToOmit, Double minFrequency, Double maxFrequency, Double minPowerLevel, Double maxPowerLevel);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SendSoftwareEdgeTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SendSoftwareEdgeTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SendSoftwareEdgeTrigger32(RfsgHandle instrumentHandle, Int32 trigger, String triggerIdentifier);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SendSoftwareEdgeTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SendSoftwareEdgeTrigger", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SendSoftwareEdgeTrigger64(RfsgHandle instrumentHandle, Int32 trigger, String triggerIdentifier);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViBoolean32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, UInt16 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViBoolean64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, UInt16 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViInt3232(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int32 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViInt3264(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int32 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViInt6432(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int64 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViInt6464(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int64 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViReal6432(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Double attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViReal6464(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Double attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViSession32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, RfsgHandle attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetAttributeViSession", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViSession64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, RfsgHandle attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViString32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, String attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetAttributeViString64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, String attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_WaitUntilSettled", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_WaitUntilSettled", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WaitUntilSettled32(RfsgHandle instrumentHandle, Int32 maxTimeMilliseconds);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_WaitUntilSettled", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_WaitUntilSettled", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WaitUntilSettled64(RfsgHandle instrumentHandle, Int32 maxTimeMilliseconds);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_WriteArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_WriteArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WriteArbWaveform32(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, Double[] iData, Double[] qData, UInt16 moreDataPending);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_WriteArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_WriteArbWaveform", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WriteArbWaveform64(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, Double[] iData, Double[] qData, UInt16 moreDataPending);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_WriteArbWaveformComplexF64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_WriteArbWaveformComplexF64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 WriteArbWaveformComplexF6432(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, NationalInstruments.ComplexDouble* data, UInt16 moreDataPending);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_WriteArbWaveformComplexF64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_WriteArbWaveformComplexF64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 WriteArbWaveformComplexF6464(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, NationalInstruments.ComplexDouble* data, UInt16 moreDataPending);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_WriteArbWaveformComplexI16", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_WriteArbWaveformComplexI16", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 WriteArbWaveformComplexI1632(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, NationalInstruments.ComplexInt16* data);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_WriteArbWaveformComplexI16", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_WriteArbWaveformComplexI16", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 WriteArbWaveformComplexI1664(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, NationalInstruments.ComplexInt16* data);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_WriteScript", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_WriteScript", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WriteScript32(RfsgHandle instrumentHandle, String script);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_WriteScript", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_WriteScript", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WriteScript64(RfsgHandle instrumentHandle, String script);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CheckIfConfigurationListExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CheckIfConfigurationListExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckIfConfigurationListExists32(RfsgHandle instrumentHandle, String listName, out UInt16 listExists);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CheckIfConfigurationListExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CheckIfConfigurationListExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckIfConfigurationListExists64(RfsgHandle instrumentHandle, String listName, out UInt16 listExists);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CheckIfWaveformExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CheckIfWaveformExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckIfWaveformExists32(RfsgHandle instrumentHandle, String waveformName, out UInt16 waveformExists);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CheckIfWaveformExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CheckIfWaveformExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckIfWaveformExists64(RfsgHandle instrumentHandle, String waveformName, out UInt16 waveformExists);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CheckIfScriptExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CheckIfScriptExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckIfScriptExists32(RfsgHandle instrumentHandle, String scriptName, out UInt16 scriptExists);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CheckIfScriptExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CheckIfScriptExists", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CheckIfScriptExists64(RfsgHandle instrumentHandle, String scriptName, out UInt16 scriptExists);
         /// <summary>
         /// The module enum is marshalled as its underlying integer value.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetSelfCalibrationTemperature", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetSelfCalibrationTemperature", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetSelfCalibrationTemperature32(RfsgHandle instrumentHandle, RfsgDeviceModule module, out Double temperature);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetSelfCalibrationTemperature", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetSelfCalibrationTemperature", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetSelfCalibrationTemperature64(RfsgHandle instrumentHandle, RfsgDeviceModule module, out Double temperature);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_PerformPowerSearch", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_PerformPowerSearch", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 PerformPowerSearch32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_PerformPowerSearch", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_PerformPowerSearch", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 PerformPowerSearch64(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetArbWaveformNextWritePosition", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetArbWaveformNextWritePosition", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetArbWaveformNextWritePosition32(RfsgHandle instrumentHandle, String name, Int32 relativeTo, Int32 offset);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetArbWaveformNextWritePosition", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetArbWaveformNextWritePosition", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 SetArbWaveformNextWritePosition64(RfsgHandle instrumentHandle, String name, Int32 relativeTo, Int32 offset);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_WriteArbWaveformComplexF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_WriteArbWaveformComplexF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 WriteArbWaveformComplexF3232(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, NationalInstruments.ComplexSingle* data, UInt16 moreDataPending);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_WriteArbWaveformComplexF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_WriteArbWaveformComplexF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 WriteArbWaveformComplexF3264(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, NationalInstruments.ComplexSingle* data, UInt16 moreDataPending);
 
         /// <summary>
@@ -360,180 +360,180 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
         /// The managed bool marshals as a 4-byte Win32 BOOL by default. portTypesLength must match
         /// portTypes.Length, because it is passed as given.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_5840_AlignLODaisyChain", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_5840_AlignLODaisyChain", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 AlignLODaisyChain5840_32(bool useExternalLO, string externalLO, string resourceName, Int32 portTypesLength, RfsgRFPortType[] portTypes, double startFrequency, double stopFrequency);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_5840_AlignLODaisyChain", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_5840_AlignLODaisyChain", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 AlignLODaisyChain5840_64(bool useExternalLO, string externalLO, string resourceName, Int32 portTypesLength, RfsgRFPortType[] portTypes, double startFrequency, double stopFrequency);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ClearSelfCalibrateRange", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ClearSelfCalibrateRange", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearSelfCalibrateRange32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ClearSelfCalibrateRange", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ClearSelfCalibrateRange", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ClearSelfCalibrateRange64(RfsgHandle instrumentHandle);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CreateDeembeddingSparameterTableS2PFile", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CreateDeembeddingSparameterTableS2PFile", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CreateDeembeddingSParameterTableS2pFile32(RfsgHandle instrumentHandle, string port, string tableName, string s2pFilePath, Int32 sParameterOrientation);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CreateDeembeddingSparameterTableS2PFile", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CreateDeembeddingSparameterTableS2PFile", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 CreateDeembeddingSParameterTableS2pFile64(RfsgHandle instrumentHandle, string port, string tableName, string s2pFilePath, Int32 sParameterOrientation);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_CreateDeembeddingSparameterTableArray", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_CreateDeembeddingSparameterTableArray", CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 CreateDeembeddingSParameterTableArray32(RfsgHandle instrumentHandle, string port, string tableName, double[] frequencies, Int32 frequenciesSize, NationalInstruments.ComplexDouble* sParameterTable, Int32 sParameterTableSize, Int32 numberOfPorts, Int32 sParameterOrientation);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_CreateDeembeddingSparameterTableArray", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_CreateDeembeddingSparameterTableArray", CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 CreateDeembeddingSParameterTableArray64(RfsgHandle instrumentHandle, string port, string tableName, double[] frequencies, Int32 frequenciesSize, NationalInstruments.ComplexDouble* sParameterTable, Int32 sParameterTableSize, Int32 numberOfPorts, Int32 sParameterOrientation);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_DeleteDeembeddingTable", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_DeleteDeembeddingTable", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DeleteDeembeddingTable32(RfsgHandle instrumentHandle, string port, string tableName);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_DeleteDeembeddingTable", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_DeleteDeembeddingTable", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DeleteDeembeddingTable64(RfsgHandle instrumentHandle, string port, string tableName);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_DeleteAllDeembeddingTables", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_DeleteAllDeembeddingTables", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DeleteAllDeembeddingTables32(RfsgHandle instrumentHandle);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_DeleteAllDeembeddingTables", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_DeleteAllDeembeddingTables", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 DeleteAllDeembeddingTables64(RfsgHandle instrumentHandle);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationNearest", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationNearest", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDeembeddingTableInterpolationNearest32(RfsgHandle instrumentHandle, string port, string tableName);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationNearest", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationNearest", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDeembeddingTableInterpolationNearest64(RfsgHandle instrumentHandle, string port, string tableName);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationLinear", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationLinear", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDeembeddingTableInterpolationLinear32(RfsgHandle instrumentHandle, string port, string tableName, Int32 format);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationLinear", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationLinear", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDeembeddingTableInterpolationLinear64(RfsgHandle instrumentHandle, string port, string tableName, Int32 format);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationSpline", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationSpline", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDeembeddingTableInterpolationSpline32(RfsgHandle instrumentHandle, string port, string tableName);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationSpline", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ConfigureDeembeddingTableInterpolationSpline", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ConfigureDeembeddingTableInterpolationSpline64(RfsgHandle instrumentHandle, string port, string tableName);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetDeembeddingSparameters", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetDeembeddingSparameters", CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 GetDeembeddingSParameters32(RfsgHandle instrumentHandle, NationalInstruments.ComplexDouble* sParameters, Int32 sParametersArraySize, out Int32 numberOfSParametersReturned, out Int32 numberOfPorts);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetDeembeddingSparameters", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetDeembeddingSparameters", CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 GetDeembeddingSParameters64(RfsgHandle instrumentHandle, NationalInstruments.ComplexDouble* sParameters, Int32 sParametersArraySize, out Int32 numberOfSParametersReturned, out Int32 numberOfPorts);
 
         /// <summary>
         /// stepsToOmit is treated as a bitmask whose meaning is defined by the driver.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ResetWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ResetWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetWithOptions32(RfsgHandle instrumentHandle, UInt64 stepsToOmit);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ResetWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ResetWithOptions", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ResetWithOptions64(RfsgHandle instrumentHandle, UInt64 stepsToOmit);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetWaveformNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetWaveformNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetWaveformNames32(RfsgHandle instrumentHandle, StringBuilder waveformNames, Int32 bufferSize, out Int32 actualBufferSize, out Int32 numberOfWaveforms);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetWaveformNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetWaveformNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetWaveformNames64(RfsgHandle instrumentHandle, StringBuilder waveformNames, Int32 bufferSize, out Int32 actualBufferSize, out Int32 numberOfWaveforms);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetDesiredAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetDesiredAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViBoolean32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out UInt16 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetDesiredAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetDesiredAttributeViBoolean", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViBoolean64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out UInt16 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetDesiredAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetDesiredAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViInt3232(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int32 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetDesiredAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetDesiredAttributeViInt32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViInt3264(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int32 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetDesiredAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetDesiredAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViInt6432(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int64 attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetDesiredAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetDesiredAttributeViInt64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViInt6464(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Int64 attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetDesiredAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetDesiredAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViReal6432(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Double attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetDesiredAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetDesiredAttributeViReal64", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViReal6464(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, out Double attributeValue);
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetDesiredAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetDesiredAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViString32(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int32 bufferSize, StringBuilder attributeValue);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetDesiredAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetDesiredAttributeViString", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 GetDesiredAttributeViString64(RfsgHandle instrumentHandle, String channelName, Int32 attributeID, Int32 bufferSize, StringBuilder attributeValue);
 
         /// <summary>
         /// These F32 imports share their names with the Double writers and are told apart only by
         /// their Single[] parameters, through overload resolution.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_WriteArbWaveformF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_WriteArbWaveformF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WriteArbWaveform32(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, Single[] iData, Single[] qData, UInt16 moreDataPending);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_WriteArbWaveformF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_WriteArbWaveformF32", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 WriteArbWaveform64(RfsgHandle instrumentHandle, String name, Int32 numberOfSamples, Single[] iData, Single[] qData, UInt16 moreDataPending);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ReadAndDownloadWaveformFromFileTDMS", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ReadAndDownloadWaveformFromFileTDMS", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int ReadAndDownloadWaveformFromFileTdms32(RfsgHandle instrumentHandle, string waveformName, string filePath, uint waveformIndex);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ReadAndDownloadWaveformFromFileTDMS", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ReadAndDownloadWaveformFromFileTDMS", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int ReadAndDownloadWaveformFromFileTdms64(RfsgHandle instrumentHandle, string waveformName, string filePath, uint waveformIndex);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SaveConfigurationsToFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SaveConfigurationsToFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SaveConfigurationsToFile32(RfsgHandle instrumentHandle, string channelName, string filePath);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SaveConfigurationsToFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SaveConfigurationsToFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SaveConfigurationsToFile64(RfsgHandle instrumentHandle, string channelName, string filePath);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_LoadConfigurationsFromFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_LoadConfigurationsFromFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int LoadConfigurationsFromFile32(RfsgHandle instrumentHandle, string channelName, string filePath);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_LoadConfigurationsFromFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_LoadConfigurationsFromFile", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int LoadConfigurationsFromFile64(RfsgHandle instrumentHandle, string channelName, string filePath);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_RequestPrivilege", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_RequestPrivilege", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 RequestPrivilege32(RfsgHandle instrumentHandle, Int32 privilegeLevel);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_RequestPrivilege", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_RequestPrivilege", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 RequestPrivilege64(RfsgHandle instrumentHandle, Int32 privilegeLevel);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SetWaveformBurstStartLocations32(RfsgHandle instrumentHandle, string waveformName, int numberOfLocations, double[] locations);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SetWaveformBurstStartLocations64(RfsgHandle instrumentHandle, string waveformName, int numberOfLocations, double[] locations);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SetWaveformBurstStopLocations32(RfsgHandle instrumentHandle, string waveformName, int numberOfLocations, double[] locations);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SetWaveformBurstStopLocations64(RfsgHandle instrumentHandle, string waveformName, int numberOfLocations, double[] locations);
 
         /// <summary>
         /// Both the 32-bit and 64-bit imports receive the same pinned pointer. requiredSize reports
         /// how many locations exist, whatever buffer size was passed.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 GetWaveformBurstStartLocations32(RfsgHandle instrumentHandle, string waveformName, Int32 numberOfLocations, double* locationsPointer, out Int32 requiredSize);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetWaveformBurstStartLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 GetWaveformBurstStartLocations64(RfsgHandle instrumentHandle, string waveformName, Int32 numberOfLocations, double* locations, out Int32 requiredSize);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 GetWaveformBurstStopLocations32(RfsgHandle instrumentHandle, string waveformName, Int32 numberOfLocations, double* locations, out Int32 requiredSize);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetWaveformBurstStopLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe Int32 GetWaveformBurstStopLocations64(RfsgHandle instrumentHandle, string waveformName, Int32 numberOfLocations, double* locations, out Int32 requiredSize);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetAttributeAuthor", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetAttributeAuthor", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int GetAttributeAuthor32(RfsgHandle instrumentHandle, string channelName, Int32 attributeId, out Int32 value);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetAttributeAuthor", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetAttributeAuthor", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int GetAttributeAuthor64(RfsgHandle instrumentHandle, string channelName, Int32 attributeId, out Int32 value);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetPrivilegeLevel", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetPrivilegeLevel", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int GetPrivilegeLevel32(RfsgHandle instrumentHandle, out Int32 privilegeLevel);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetPrivilegeLevel", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetPrivilegeLevel", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int GetPrivilegeLevel64(RfsgHandle instrumentHandle, out Int32 privilegeLevel);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_SetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_SetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SetMarkerEventLocations32(RfsgHandle instrumentHandle, string channelName, int numberOfLocations, double[] locations);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_SetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_SetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int SetMarkerEventLocations64(RfsgHandle instrumentHandle, string channelName, int numberOfLocations, double[] locations);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe int GetMarkerEventLocations32(RfsgHandle instrumentHandle, string channelName, int numberOfLocations, double* locations, out Int32 requiredSize);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetWaveformMarkerEventLocations", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern unsafe int GetMarkerEventLocations64(RfsgHandle instrumentHandle, string channelName, int numberOfLocations, double* locations, out Int32 requiredSize);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_GetDeembeddingTableNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_GetDeembeddingTableNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int GetDeembeddingTableNames32(RfsgHandle instrumentHandle, string port, StringBuilder tableNames, Int32 bufferSize, out Int32 actualBufferSize);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_GetDeembeddingTableNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_GetDeembeddingTableNames", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern int GetDeembeddingTableNames64(RfsgHandle instrumentHandle, string port, StringBuilder tableNames, Int32 bufferSize, out Int32 actualBufferSize);
 
         /// <summary>
         /// The configuration is exchanged as ANSI text. size is a character capacity shared with
         /// the StringBuilder.
         /// </summary>
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ExportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ExportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ExportConfigurationBuffer32(RfsgHandle instrumentHandle, string channelName, Int32 size, StringBuilder configuration, out Int32 requiredSize);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ExportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ExportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ExportConfigurationBuffer64(RfsgHandle instrumentHandle, string channelName, Int32 size, StringBuilder configuration, out Int32 requiredSize);
 
-        [DllImport("nortaRia.dll", EntryPoint = "nortaRia_ImportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName32, EntryPoint = "nortaRia_ImportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ImportConfigurationBuffer32(RfsgHandle instrumentHandle, string channelName, Int32 size, string configuration);
-        [DllImport("nortaRia_64.dll", EntryPoint = "nortaRia_ImportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName64, EntryPoint = "nortaRia_ImportConfigurationBuffer", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 ImportConfigurationBuffer64(RfsgHandle instrumentHandle, string channelName, Int32 size, string configuration);
 
         #endregion Imports and P/Invoke managment
