@@ -451,14 +451,14 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
         internal RfsgRevisionQueryResult RevisionQuery()
         {
             string instrumentDriverRevision;
-            string firmwarervsion;
+            string firmwareRevision;
 
             TestForErrorAndAllWarnings(RfsgNativeMethods.RevisionQuery(
                 Handle,
                 out instrumentDriverRevision,
-                out firmwarervsion));
+                out firmwareRevision));
 
-            return new RfsgRevisionQueryResult(instrumentDriverRevision, firmwarervsion);
+            return new RfsgRevisionQueryResult(instrumentDriverRevision, firmwareRevision);
         }
 
         internal RfsgSelfTestResult SelfTest()
@@ -1368,12 +1368,12 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             // The number of ports must be equal, as the table is a 3D array.
             int numberOfPorts = 0;
 
-            int sParam0 = sParameterTable.GetLength(1);
-            int sParam1 = sParameterTable.GetLength(2);
+            int sParameterRowCount = sParameterTable.GetLength(1);
+            int sParameterColumnCount = sParameterTable.GetLength(2);
 
-            if (sParam0 == sParam1)
+            if (sParameterRowCount == sParameterColumnCount)
             {
-                numberOfPorts = sParam0;
+                numberOfPorts = sParameterRowCount;
             }
             else
             {
@@ -1446,7 +1446,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
             ComplexDouble[] sParameterArray = null;
             int sParametersBufferSize = 0;
             int numberOfElements = 0;
-            int sParam0 = 0;
+            int numberOfPorts = 0;
             int counter = 0;
 
             // The first call passes no buffer and a size of 0. It only returns the element count
@@ -1456,7 +1456,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
                 ref sParameterArray,
                 sParametersBufferSize,
                 out numberOfElements,
-                out sParam0));
+                out numberOfPorts));
 
             // Every call fetches the current values and returns them in a new array.
             sParameterArray = new ComplexDouble[numberOfElements];
@@ -1466,10 +1466,10 @@ namespace NationalInstruments.ModularInstruments.NortaRia.Internal
                 ref sParameterArray,
                 numberOfElements,
                 out sParametersBufferSize,
-                out sParam0));
+                out numberOfPorts));
 
-            int sParameterRowCount = sParam0;
-            int sParameterColumnCount = sParam0;
+            int sParameterRowCount = numberOfPorts;
+            int sParameterColumnCount = numberOfPorts;
 
             // The flat buffer is copied in row-major order into a square port-by-port matrix.
             // For example, with 2 ports, elements 0 to 3 fill [0,0], [0,1], [1,0] and [1,1].
