@@ -608,7 +608,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
         /// If you use an external power meter that can select measurement frequency, select INHERIT or FORCE.
         ///The default value is FORCE. If you select one of the other pulse modes, the FORCE value does not take effect.
         /// </summary>
-        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPeakPowerAdjsutmentInheritance)]
+        [RfsgCAttributeIdentity(RfsgPropertyId.AttrPeakPowerAdjustmentInheritance)]
         public RfsgPeakPowerAdjustmentInheritance PeakPowerAdjustmentInheritance
         {
             get
@@ -620,7 +620,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                     
                     // The property identifier is used exactly as it is named in RfsgPropertyId.
                     // The integer is cast without a range check.
-                    return (RfsgPeakPowerAdjustmentInheritance)Session.Properties.GetInt(RfsgPropertyId.AttrPeakPowerAdjsutmentInheritance, ChannelName);
+                    return (RfsgPeakPowerAdjustmentInheritance)Session.Properties.GetInt(RfsgPropertyId.AttrPeakPowerAdjustmentInheritance, ChannelName);
                 }
                 finally
                 {
@@ -638,7 +638,7 @@ namespace NationalInstruments.ModularInstruments.NortaRia
                     _LockObject = Session.Utility.Lock();
                     
                     // The enum's numeric code is written as is.
-                    Session.Properties.SetInt(RfsgPropertyId.AttrPeakPowerAdjsutmentInheritance, ChannelName, (int)value);
+                    Session.Properties.SetInt(RfsgPropertyId.AttrPeakPowerAdjustmentInheritance, ChannelName, (int)value);
                 }
                 finally
                 {
